@@ -16,7 +16,7 @@ namespace SoltaRio.Data
 		/// <summary>
 		/// 制御種類
 		/// </summary>
-		public SoltaRio.Data.ControlTypeEnum ControlType { get; set; }
+		public ControlTypeEnum ControlType { get; set; }
 
 		/// <summary>
 		/// ターミナル情報リストの宣言と生成
@@ -36,7 +36,7 @@ namespace SoltaRio.Data
 		{
 			// Interlock is the default, so a freshly built config is written by Write as a
 			// ClsContactOutputConfig with its full per-terminal list.
-			ControlType = SoltaRio.Data.ControlTypeEnum.Interlock;
+			ControlType = ControlTypeEnum.Interlock;
 			ControlList = new List<SoltaRio.Data.ClsControlData>();
 			ControlData = new SoltaRio.Data.ClsControlData();
 		}
@@ -329,7 +329,7 @@ namespace SoltaRio.Data
 		/// <param name="ct">
 		/// 制御タイプ
 		/// </param>
-		public void clearContactOutputConfig(SoltaRio.Data.ControlTypeEnum ct)
+		public void clearContactOutputConfig(ControlTypeEnum ct)
 		{
 			// 制御種類クリア
 			ControlType = ct;
@@ -469,7 +469,7 @@ namespace SoltaRio.Data
 			// Only Schedule configs carry per-terminal outputs in their daily patterns. For any
 			// other type this walks the list without changing anything.
 			ControlData.DailyPatternDataList.ForEach( x => {
-				if ((ControlType == SoltaRio.Data.ControlTypeEnum.Schedule) && (x.TerminalList != null))
+				if ((ControlType == ControlTypeEnum.Schedule) && (x.TerminalList != null))
 				{
 					SoltaRio.Data.ClsDailyPatternTerminalData val = x.TerminalList.FirstOrDefault(c => c.OID == oid);
 					if ((val != null) && (val.ContactOutputList != null))
@@ -501,7 +501,7 @@ namespace SoltaRio.Data
 			List<SoltaRio.Data.ClsContactOutput> result = new List<SoltaRio.Data.ClsContactOutput>();
 
 			ControlData.DailyPatternDataList.ForEach(x => {
-				if ((ControlType == SoltaRio.Data.ControlTypeEnum.Schedule) && (x.TerminalList != null))
+				if ((ControlType == ControlTypeEnum.Schedule) && (x.TerminalList != null))
 				{
 					SoltaRio.Data.ClsDailyPatternTerminalData val = x.TerminalList.FirstOrDefault(c => c.OID == oid);
 					if ((val != null) && (val.ContactOutputList != null))
@@ -534,7 +534,7 @@ namespace SoltaRio.Data
 
 			if ( ControlData != null )
 			{
-				if ( ControlType == SoltaRio.Data.ControlTypeEnum.Schedule )
+				if ( ControlType == ControlTypeEnum.Schedule )
 				{
 					// In Schedule mode, staging data and the pattern's own time list are not kept.
 					ControlData.CompDataList = null;
@@ -565,11 +565,11 @@ namespace SoltaRio.Data
 				// Compressor patterns lose their terminal lists and Schedule patterns lose their
 				// time lists.
 				ControlData.DailyPatternDataList.ForEach( x => {
-					if ( ControlType == SoltaRio.Data.ControlTypeEnum.Compressor )
+					if ( ControlType == ControlTypeEnum.Compressor )
 					{
 						x.TerminalList = null;
 					}
-					else if ( ControlType == SoltaRio.Data.ControlTypeEnum.Schedule )
+					else if ( ControlType == ControlTypeEnum.Schedule )
 					{
 						x.ControlTimeList = null;
 					}

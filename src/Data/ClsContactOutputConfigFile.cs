@@ -55,7 +55,7 @@ namespace SoltaRio.Data
 
 			// Only Interlock keeps the per-terminal list. Every other control type writes just the
 			// shared control data, with the terminal list and contact outputs left null.
-			if (config.ControlType == SoltaRio.Data.ControlTypeEnum.Interlock)
+			if (config.ControlType == ControlTypeEnum.Interlock)
 			{
 				serializer = new XmlSerializer( typeof( SoltaRio.Data.ClsContactOutputConfig ) );
 			}
@@ -84,7 +84,7 @@ namespace SoltaRio.Data
 			using ( FileStream fs = new FileStream( filePath, FileMode.Create, FileAccess.Write, FileShare.None ) )
 			using ( StreamWriter sw = new StreamWriter( fs, new UTF8Encoding( false ) ) )
 			{
-				if (config.ControlType == SoltaRio.Data.ControlTypeEnum.Interlock)
+				if (config.ControlType == ControlTypeEnum.Interlock)
 				{
 					serializer.Serialize( sw, config, xmlNs );
 				}

@@ -54,7 +54,7 @@ namespace SoltaRio.Data
 		/// true:含まれている
 		/// false:含まれていない
 		/// </returns>
-		public bool IsMatchTerminalOID(int oid, SoltaRio.Data.UnitIdxEnum unitIdx)
+		public bool IsMatchTerminalOID(int oid, UnitIdxEnum unitIdx)
 		{
 			// True as soon as either element of any condition refers to this terminal and unit. An
 			// empty ExpressionList gives false.

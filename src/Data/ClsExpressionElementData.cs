@@ -184,7 +184,7 @@ namespace SoltaRio.Data
 		/// true:含まれている
 		/// false:含まれていない
 		/// </returns>
-		public bool IsMatchTerminalOID(int oid, SoltaRio.Data.UnitIdxEnum unitIdx)
+		public bool IsMatchTerminalOID(int oid, UnitIdxEnum unitIdx)
 		{
 			bool result = false;
 			// Matches only a Measure element whose measure data has both the same terminal OID and

@@ -40,6 +40,7 @@ namespace SoltaRio.Data
             Instant = 0,
             Integrate = 1,
             Digital = 2,
+            Status = 3,
         }
     }
 }

@@ -7,7 +7,7 @@ namespace SoltaRio.Util
     /// 例外クラス                 　　<br />
     ///                            <br />
     /// </summary>
-    public static class ClsException
+    namespace ClsException
     {
          /// <summary>
         /// 端末通信例外
