@@ -432,8 +432,13 @@ namespace SoltaRio.Data
 	/// </summary>
 	[Serializable]
 	[XmlType("MeasureElement")]
-    public class ClsMeasureElement
+    public class ClsMeasureElementData
     {
+		/// <summary>
+		/// Display letter of circuit A; circuit n is shown as this letter plus n.
+		/// </summary>
+		public static char C_CIRCUITNAME_A = 'A';
+
 		#region プロパティ
 		/// <summary>
 		/// 端末ID
@@ -449,7 +454,7 @@ namespace SoltaRio.Data
 		/// ユニット種別
 		/// </summary>
 		[XmlElement()]
-		public Int32 UnitIdx
+		public UnitIdxEnum UnitIdx
 		{
 			get;
 			set;
@@ -458,11 +463,40 @@ namespace SoltaRio.Data
 		/// <summary>
 		/// システム
 		/// </summary>
-		[XmlElement()]
-		public Int32 CircuitIdx
+		[XmlIgnore()]
+		public CircuitIdxEnum CircuitIdx
 		{
 			get;
 			set;
+		}
+
+		/// <summary>
+		/// [XML入出力用]
+		/// システム
+		/// </summary>
+		[XmlElement("CircuitIdx")]
+		public Int32 XmlCircuitIdx
+		{
+			// Written as the plain number (Single -1, A 0 ... Z 25): CircuitIdxEnum names only
+			// Single, A and Z, so B to Y cannot go through the enum's XML names.
+			get { return (Int32)this.CircuitIdx; }
+			set { this.CircuitIdx = (CircuitIdxEnum)value; }
+		}
+
+		/// <summary>
+		/// 回路名称 (A, B, ...; empty for a single circuit)
+		/// </summary>
+		[XmlIgnore()]
+		public String CircuitName
+		{
+			get
+			{
+				if (this.CircuitIdx < CircuitIdxEnum.A)
+				{
+					return string.Empty;
+				}
+				return Convert.ToString((char)(C_CIRCUITNAME_A + (int)this.CircuitIdx));
+			}
 		}
 
 		/// <summary>
