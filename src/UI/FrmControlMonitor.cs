@@ -1028,7 +1028,7 @@ namespace SoltaRio.UI
             try
             {
                 // MODBUS 受信 : 親機が受信
-                mModbusCom.RegisterRead(unitId, addr, regCnt, out errReply, out recvBuf);
+                mModbusCom.RegisterRead(unitId, addr, regCnt, ref errReply, ref recvBuf);
                 // A non-empty errReply is a device error reply rather than an exception.
                 if (string.IsNullOrEmpty(errReply) == false)
                 {

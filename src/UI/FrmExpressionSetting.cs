@@ -57,8 +57,8 @@ namespace SoltaRio.UI
 
             // 디지털신호 
             mContactStateSelectionList = new List<ClsComboSelection>();
-            mContactStateSelectionList.Add(new ClsComboSelection((int)ClsExpressionElementData.E_DIGITAL_ELEMENT.Off, ClsExpressionElementData.C_DIGITAL_ELEMENT_OFF));
-            mContactStateSelectionList.Add(new ClsComboSelection((int)ClsExpressionElementData.E_DIGITAL_ELEMENT.On, ClsExpressionElementData.C_DIGITAL_ELEMENT_ON));
+            mContactStateSelectionList.Add(new ClsComboSelection((int)ClsExpressionElementData.E_DIGITAL_ELEMENT.OFF, ClsExpressionElementData.C_DIGITAL_ELEMENT_OFF));
+            mContactStateSelectionList.Add(new ClsComboSelection((int)ClsExpressionElementData.E_DIGITAL_ELEMENT.ON, ClsExpressionElementData.C_DIGITAL_ELEMENT_ON));
             cmbContactState2.ValueMember = "Value";
             cmbContactState2.DisplayMember = "Name";
             cmbContactState2.DataSource = mContactStateSelectionList;
@@ -168,11 +168,11 @@ namespace SoltaRio.UI
                 // Clearing the BindingList also clears the bound combo. Rebuilding it limits the
                 // choices to LT and GT in measure mode.
                 mOperatorSelectionList.Clear();
-                mOperatorSelectionList.Add(new ClsComboSelection((int)ClsExpressionData.E_EXPRESSION_OPERATOR.LT, ClsExpressionData.C_EXPRESSION_OPERATOR_LT));
-                mOperatorSelectionList.Add(new ClsComboSelection((int)ClsExpressionData.E_EXPRESSION_OPERATOR.GT, ClsExpressionData.C_EXPRESSION_OPERATOR_GT));
+                mOperatorSelectionList.Add(new ClsComboSelection((int)ClsExpressionData.E_EXPRESSION_OPERATOR.Lt, ClsExpressionData.C_EXPRESSION_OPERATOR_LT));
+                mOperatorSelectionList.Add(new ClsComboSelection((int)ClsExpressionData.E_EXPRESSION_OPERATOR.Gt, ClsExpressionData.C_EXPRESSION_OPERATOR_GT));
 
                 cmbOperator.Enabled = true;
-                cmbOperator.SelectedValue = (int)ClsExpressionData.E_EXPRESSION_OPERATOR.GT;
+                cmbOperator.SelectedValue = (int)ClsExpressionData.E_EXPRESSION_OPERATOR.Gt;
 
                 // This keeps editElement1 in step with the cleared text box, so a point chosen
                 // under the other mode is not saved.
@@ -201,9 +201,9 @@ namespace SoltaRio.UI
                 cmbContactState2.Visible = true;
 
                 mOperatorSelectionList.Clear();
-                mOperatorSelectionList.Add(new ClsComboSelection((int)ClsExpressionData.E_EXPRESSION_OPERATOR.EQ, ClsExpressionData.C_EXPRESSION_OPERATOR_EQ));
+                mOperatorSelectionList.Add(new ClsComboSelection((int)ClsExpressionData.E_EXPRESSION_OPERATOR.Eq, ClsExpressionData.C_EXPRESSION_OPERATOR_EQ));
 
-                cmbOperator.SelectedValue = (int)ClsExpressionData.E_EXPRESSION_OPERATOR.EQ;
+                cmbOperator.SelectedValue = (int)ClsExpressionData.E_EXPRESSION_OPERATOR.Eq;
                 // The combo is disabled because EQ is the only operator offered for a contact.
                 cmbOperator.Enabled = false;
 

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using SoltaRio.Data;
 using SoltaRio.Resource;
-using SoltaRio.TerminalConfig;
 using SoltaRio.Util.ClsException;
 using SoltaRio.Controls;
 using Application = SoltaRio.Resource.Application;

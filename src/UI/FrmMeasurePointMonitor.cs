@@ -10,6 +10,7 @@ using System.Threading.Tasks;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Application = SoltaRio.Resource.Application;
 
 namespace SoltaRio.UI
 {
@@ -411,7 +412,7 @@ namespace SoltaRio.UI
             byte[] regValue = null;
             try
             {
-                mModbusCom.RegisterRead(unitId, addr, regCnt, out statusCode, out regValue);
+                mModbusCom.RegisterRead(unitId, addr, regCnt, ref statusCode, ref regValue);
                 if (!string.IsNullOrEmpty(statusCode))
                 {
                     string errorMsg = ClsModbusCom.GetErrorMessage(statusCode, null, false);

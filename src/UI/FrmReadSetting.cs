@@ -4,7 +4,6 @@ using SoltaRio.Data;
 using System.IO;
 using SoltaRio.Resource;
 using SoltaRio.Util.ClsException;
-using SoltaRio.Util.Logger;
 using SoltaRio.Util;
 using SoltaRio.Properties;
 
@@ -40,7 +39,7 @@ namespace SoltaRio.UI
         private void FrmReadSetting_Load(object sender, EventArgs e)
         {
             // 親端末の設定を取得する
-            data = ClsProgram.gFmlManager.TerminalConfig.FindTerminal((int)TerminalFlagEnamu.Yes);
+            data = ClsProgram.gFmlManager.TerminalConfig.ParentTerminal;
 
             // The parent terminal's address is shown here, and the read button later takes it back
             // from this label as the address to connect to.

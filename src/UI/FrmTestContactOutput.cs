@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using PFManager;
 using SoltaRio.Data;
 using SoltaRio.Util;
 using SoltaRio.Controls;

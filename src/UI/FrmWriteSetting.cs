@@ -490,7 +490,7 @@ namespace SoltaRio.UI
             ClsExpressionElementData clsExpressionElementData2 = clsExpressionData.Element2;
             //要素1
             conditionData.ElementList[index].ConditionData1.Type = (byte)clsExpressionElementData1.ElementType;
-            if (clsExpressionElementData1.ElementType != ClsExpressionElementData.E_ELEMENT_TYPE.NONE)
+            if (clsExpressionElementData1.ElementType != ClsExpressionElementData.E_ELEMENT_TYPE.None)
             {
                 if (clsExpressionElementData1.ElementType == ClsExpressionElementData.E_ELEMENT_TYPE.Float)
                 {
@@ -646,7 +646,7 @@ namespace SoltaRio.UI
                     }
                     ClsExpressionData clsExpressionData = clsContactOutputData.ExpressionList[arrOrder[i]];
                     logicData.ElementList[index].Type = (byte)clsExpressionData.ExpressionType;
-                    if (clsExpressionData.ExpressionType != ClsExpressionData.E_EXPRESSION_TYPE.NONE)
+                    if (clsExpressionData.ExpressionType != ClsExpressionData.E_EXPRESSION_TYPE.None)
                     {
                          if (clsExpressionData.ExpressionType == ClsExpressionData.E_EXPRESSION_TYPE.Condition)
                          {
@@ -1645,9 +1645,9 @@ namespace SoltaRio.UI
         {
             int offset = 0; //戻り値
             ClsModelInfo clsModelInfo = ClsProgram.gModelMgr.FindModel(unit.Model);
-            // Circuit0 and anything declared before it add no offset. Otherwise the offset is the
+            // A (the first circuit) and Single add no offset. Otherwise the offset is the
             // enum's integer value times OffsetValue.
-            if (circuitIdx > CircuitIdxEnum.Circuit0)
+            if (circuitIdx > CircuitIdxEnum.A)
             {
                 offset = (int)circuitIdx * clsModelInfo.CircuitInfo.OffsetValue;
             }
