@@ -131,6 +131,7 @@ namespace SoltaRio.Controls
             this.RowHeadersWidth = 150;
             this.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             this.RowTemplate.Height = 21;
+            this.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.StandardTab = true;
             this.menuOutput.ResumeLayout(false);

@@ -247,6 +247,26 @@ namespace SoltaRio.Controls
             }
         }
 
+        /// <summary>
+        /// Row headers are painted here, background, border and the terminal text only: Mono
+        /// draws the current-row arrow over the start of the text, and in a grid of single cells
+        /// the arrow adds nothing.
+        /// </summary>
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            if (e.Handled || e.ColumnIndex >= 0 || e.RowIndex < 0)
+            {
+                return;
+            }
+
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.Border);
+            Rectangle textArea = new Rectangle(e.CellBounds.X + 4, e.CellBounds.Y, e.CellBounds.Width - 8, e.CellBounds.Height);
+            TextRenderer.DrawText(e.Graphics, Convert.ToString(e.Value), e.CellStyle.Font, textArea, e.CellStyle.ForeColor,
+                TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            e.Handled = true;
+        }
+
         private void raiseSelectionChanged()
         {
             if (mUpdating || CurrentCell == null || SelectionChanged == null)
