@@ -214,6 +214,10 @@ namespace SoltaRio.Tests
         [Fact]
         public void FrmVerifySetting_OpensTheInputAndOutputMonitors()
         {
+            // The measured value monitor looks up the unit's model, read at start.
+            ClsProgram.gModelMgr = new ClsModelManager();
+            ClsProgram.gModelMgr.ReadModelFile();
+            ClsProgram.gModelMgr.ReadModelInfoFile();
             SelectNewFamily("Line1");
             ClsProgram.gFmlManager.TerminalConfig.ParentTerminal.ExtensionUnit1 = new ClsUnitData { Model = "EMU4-A2", Name = "Feeder" };
 
