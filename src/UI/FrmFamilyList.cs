@@ -324,12 +324,12 @@ namespace SoltaRio.UI
                 return;
             }
 
-            this.Hide();
             using (FrmSettingMenu frm = new FrmSettingMenu())
             {
+                this.Hide();
                 frm.ShowDialog(this);
+                this.Show();
             }
-            this.Show();
         }
 
         /// <summary>
@@ -342,12 +342,12 @@ namespace SoltaRio.UI
                 return;
             }
 
-            this.Hide();
             using (FrmMaintenanceMenu frm = new FrmMaintenanceMenu())
             {
+                this.Hide();
                 frm.ShowDialog(this);
+                this.Show();
             }
-            this.Show();
         }
 
         /// <summary>
