@@ -188,7 +188,6 @@ namespace SoltaRio.UI
             this.txtPassword.Name = "txtPassword";
             this.txtPassword.Size = new System.Drawing.Size(180, 23);
             this.txtPassword.TabIndex = 2;
-            this.txtPassword.UseSystemPasswordChar = true;
             // 
             // lblStep3
             // 

@@ -174,7 +174,6 @@ namespace SoltaRio.UI
             this.txtPassword.Name = "txtPassword";
             this.txtPassword.Size = new System.Drawing.Size(180, 23);
             this.txtPassword.TabIndex = 2;
-            this.txtPassword.UseSystemPasswordChar = true;
             // 
             // lblNewPassword
             // 
@@ -189,7 +188,6 @@ namespace SoltaRio.UI
             this.txtNewPassword.Name = "txtNewPassword";
             this.txtNewPassword.Size = new System.Drawing.Size(180, 23);
             this.txtNewPassword.TabIndex = 3;
-            this.txtNewPassword.UseSystemPasswordChar = true;
             // 
             // lblConfirmPassword
             // 
@@ -204,7 +202,6 @@ namespace SoltaRio.UI
             this.txtConfirmPassword.Name = "txtConfirmPassword";
             this.txtConfirmPassword.Size = new System.Drawing.Size(180, 23);
             this.txtConfirmPassword.TabIndex = 4;
-            this.txtConfirmPassword.UseSystemPasswordChar = true;
             // 
             // lblStep3
             // 
