@@ -57,9 +57,11 @@ namespace SoltaRio.UI
             // 現在のモード（不明なら「-」）
             this.lblCurrentModeName.Text = string.IsNullOrEmpty(this.ChangedMode) ? C_STATUS_DEFAULT : this.ChangedMode;
 
-            // Nothing is preselected; btnChange_Click asks for a choice.
+            // Nothing is preselected; btnChange_Click asks for a choice. The focus starts on the
+            // password box, since a radio button that takes the first focus checks itself.
             this.rdoRun.Checked = false;
             this.rdoStop.Checked = false;
+            this.ActiveControl = this.txtPassword;
 
             // Password
             this.txtPassword.Text = string.Empty;
