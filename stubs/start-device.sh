@@ -58,7 +58,7 @@ ip netns exec "$NS" ip addr add "$DEV_IP/24" dev "$DEV_IF"
 ip netns exec "$NS" ip link set "$DEV_IF" up
 ip netns exec "$NS" ip link set lo up
 
-ip netns exec "$NS" mono "$EXE" --listen "$DEV_IP" "$@" > "$LOG" 2>&1 &
+nohup ip netns exec "$NS" mono "$EXE" --listen "$DEV_IP" "$@" > "$LOG" 2>&1 < /dev/null &
 
 # Wait until both ports answer from this side of the pair.
 for i in $(seq 1 50); do
