@@ -13,7 +13,7 @@ namespace SoltaRio.Data
         /// <summary>
         /// IP address a unit answers on when it leaves the factory.
         /// </summary>
-        public static string C_IPADDRESS = "192.0.2.10";
+        public static string C_IPADDRESS = "198.51.100.10";
 
         public string IPAddress { get; set; }
         public string SubnetMask { get; set; }

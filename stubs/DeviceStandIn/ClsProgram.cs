@@ -1,5 +1,5 @@
 // Stand-in for the control unit: the console entry point that starts it on the address given,
-// e.g. `mono DeviceStandIn.exe --listen 192.0.2.10 [--config DeviceConfig.xml]`.
+// e.g. `mono DeviceStandIn.exe --listen 198.51.100.10 [--config DeviceConfig.xml]`.
 using System;
 using System.IO;
 using System.Net;

@@ -15,13 +15,13 @@ namespace SoltaRio.Tests
     }
 
     /// <summary>
-    /// Starts the control-unit stand-in (stubs/DeviceStandIn) in-process on 127.0.0.1 with its
+    /// Starts the control-unit stand-in (stubs/DeviceStandIn) in-process on a loopback address with its
     /// DeviceConfig.xml, and stops it after the collection.
     /// </summary>
     public class DeviceFixture : IDisposable
     {
-        /// <summary>Address the stand-in listens on.</summary>
-        public const string IPAddress = "127.0.0.1";
+        /// <summary>Loopback address the stand-in listens on, one per test process so that parallel runs don't collide.</summary>
+        public static readonly string IPAddress = "127.0.1." + (System.Diagnostics.Process.GetCurrentProcess().Id % 250 + 2);
 
         /// <summary>Password kind 0 of DeviceConfig.xml.</summary>
         public const string SettingPassword = "0000";
