@@ -83,7 +83,7 @@ namespace SoltaRio.UI
 			this.txtOutputValue.IntLength = 2;
 			this.txtOutputValue.Location = new System.Drawing.Point(150, 110);
 			this.txtOutputValue.Name = "txtOutputValue";
-			this.txtOutputValue.NumericLength = 2;
+			this.txtOutputValue.NumericLength = 5;
 			this.txtOutputValue.ScaleLength = 3;
 			this.txtOutputValue.Size = new System.Drawing.Size(100, 23);
 			this.txtOutputValue.TabIndex = 0;
