@@ -520,6 +520,9 @@ namespace SoltaRio.UI
                     int cnChar = ClsMeasureElementData.C_CIRCUITNAME_A + i;
                     circuitList.Add(new ClsComboSelection(i, Convert.ToString((char)cnChar)));
                 }
+                // Mono leaves a bound combo without selection when its list is refilled, and
+                // SelectedCircuitIdx needs one; the first circuit is the default.
+                exUnitCircuit.SelectedIndex = 0;
 
                 // 単位の回路指定リストを表示
                 exUnitCircuit.Visible = true;
