@@ -213,6 +213,9 @@ namespace SoltaRio
                             frmSplash.DisplayMSec = 3000;
                             frmSplash.Show();
                             frmSplash.Refresh();
+                            // Mono paints a newly shown form only from the message loop, which
+                            // does not run before frmTop is shown.
+                            System.Windows.Forms.Application.DoEvents();
                         }
                     }
                     else
