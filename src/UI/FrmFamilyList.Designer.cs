@@ -115,7 +115,7 @@ namespace SoltaRio.UI
             this.colName.Name = "colName";
             this.colName.ReadOnly = true;
             this.colName.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.colName.Width = 356;
+            this.colName.Width = 339;
             // 
             // colSettings
             // 
