@@ -579,8 +579,7 @@ namespace SoltaRio.UI
                 for (int index = 0; index < grdItem.Rows.Count; index++)
                 {
                     DataGridViewRow row = grdItem.Rows[index];
-                    // The fifth value is beyond the four defined columns.
-                    object[] rowValues = { measureItemList[index].ID, measureItemList[index].Name, "", measureItemList[index].Unit, 0 };
+                    object[] rowValues = { measureItemList[index].ID, measureItemList[index].Name, "", measureItemList[index].Unit };
                     row.SetValues(rowValues);
 
 

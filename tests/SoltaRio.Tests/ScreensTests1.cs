@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Windows.Forms;
 using SoltaRio.Data;
 using SoltaRio.UI;
@@ -69,26 +72,47 @@ namespace SoltaRio.Tests
         }
 
         /// <summary>
-        /// Runs open (which shows a modal T) and closes the first visible T from a timer; returns
-        /// that form, or null when none appeared.
+        /// Runs open (which shows a modal T) and closes, from a timer, the topmost visible form
+        /// that open brought up: T, or anything shown over it (a message box) so that the test
+        /// cannot hang. Forms open before the call are left alone; forms it opened are disposed
+        /// afterwards. An exception raised inside the modal loop (e.g. in a Load handler) is
+        /// thrown again here instead of showing the runtime's exception dialog. Returns the T
+        /// that was closed, or null when none appeared.
         /// </summary>
         private static T CloseWhenShown<T>(Action open) where T : Form
         {
             T seen = null;
-            using (var timer = new Timer { Interval = 100 })
+            Exception error = null;
+            var before = System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList();
+            Func<List<Form>> opened = () => System.Windows.Forms.Application.OpenForms.Cast<Form>().Except(before).ToList();
+            ThreadExceptionEventHandler onError = (s, e) => error = error ?? e.Exception;
+
+            System.Windows.Forms.Application.ThreadException += onError;
+            try
             {
-                timer.Tick += (s, e) =>
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
                 {
-                    T form = System.Windows.Forms.Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                    if (form != null)
+                    timer.Tick += (s, e) =>
                     {
-                        timer.Stop();
-                        seen = form;
-                        form.Close();
-                    }
-                };
-                timer.Start();
-                open();
+                        Form top = opened().LastOrDefault(f => f.Visible);
+                        if (top != null)
+                        {
+                            seen = seen ?? top as T;
+                            top.Close();
+                        }
+                    };
+                    timer.Start();
+                    open();
+                }
+            }
+            finally
+            {
+                System.Windows.Forms.Application.ThreadException -= onError;
+                opened().ForEach(f => f.Dispose());
+            }
+            if (error != null)
+            {
+                ExceptionDispatchInfo.Capture(error).Throw();
             }
             return seen;
         }
@@ -187,7 +211,7 @@ namespace SoltaRio.Tests
             }
         }
 
-        [Fact(Skip = "FrmC_CompressorSetting and FrmC_DailyPatternSetting have no .resx yet (issue 7); their constructors throw without it")]
+        [Fact]
         public void FrmCControlSetting_HostsTheThreeCompressorForms()
         {
             SelectNewFamily("Line1");
@@ -225,7 +249,7 @@ namespace SoltaRio.Tests
             }
         }
 
-        [Fact(Skip = "FrmMeasurePointMonitor has no .resx yet (issue 9); its constructor throws without it")]
+        [Fact]
         public void FrmVerifySetting_OpensTheMeasuredValueMonitor()
         {
             // The measured value monitor looks up the unit's model, read at start.
