@@ -73,18 +73,20 @@ namespace SoltaRio.Tests
 
         /// <summary>
         /// Runs open (which shows a modal T) and closes, from a timer, the topmost visible form
-        /// that open brought up: T, or anything shown over it (a message box) so that the test
-        /// cannot hang. Forms open before the call are left alone; forms it opened are disposed
-        /// afterwards. An exception raised inside the modal loop (e.g. in a Load handler) is
-        /// thrown again here instead of showing the runtime's exception dialog. Returns the T
-        /// that was closed, or null when none appeared.
+        /// that open brought up on this thread: T, or anything shown over it (a message box) so
+        /// that the test cannot hang. Forms open before the call are left alone; forms it opened
+        /// are disposed afterwards. An exception raised inside the modal loop (e.g. in a Load
+        /// handler) is thrown again here instead of showing the runtime's exception dialog.
+        /// Returns the T that was closed, or null when none appeared.
         /// </summary>
         private static T CloseWhenShown<T>(Action open) where T : Form
         {
             T seen = null;
             Exception error = null;
             var before = System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList();
-            Func<List<Form>> opened = () => System.Windows.Forms.Application.OpenForms.Cast<Form>().Except(before).ToList();
+            // Forms of tests running on other threads are not this call's.
+            Func<List<Form>> opened = () => System.Windows.Forms.Application.OpenForms.Cast<Form>()
+                                                .Except(before).Where(f => !f.InvokeRequired).ToList();
             ThreadExceptionEventHandler onError = (s, e) => error = error ?? e.Exception;
 
             System.Windows.Forms.Application.ThreadException += onError;
