@@ -678,6 +678,9 @@ namespace SoltaRio.UI
                     string disp = Convert.ToString((char)c);
                     circuitList.Add(new ClsComboSelection(i, disp));
                 }
+                // Mono leaves a bound combo without selection when its list is refilled; the
+                // first circuit, which an empty selection reads too, is shown.
+                exUnitCircuit.SelectedIndex = 0;
                 exUnitCircuit.Visible = true;
             }
             else
