@@ -97,7 +97,7 @@ namespace SoltaRio.Tests
 
         /// <summary>
         /// The selected family gets the parent at the stand-in's address with an EMU4-VA2 and an
-        /// EMU4-A2 (the stand-in holds them the other way round), a child at Modbus address 2
+        /// EMU4-AX4 (the stand-in holds an EMU4-A2 in the second place), a child at Modbus address 2
         /// (the stand-in's child) and one at 3 (none there).
         /// </summary>
         private static void SetTerminals()
@@ -105,7 +105,7 @@ namespace SoltaRio.Tests
             ClsSettingData config = ClsProgram.gFmlManager.TerminalConfig;
             ClsConfigData parent = config.ParentTerminal;
             parent.ExtensionUnit1 = new ClsUnitData { Model = "EMU4-VA2", Name = "Feeder" };
-            parent.ExtensionUnit2 = new ClsUnitData { Model = "EMU4-A2", Name = "Pumps" };
+            parent.ExtensionUnit2 = new ClsUnitData { Model = "EMU4-AX4", Name = "Pumps" };
             parent.Modbus.Address = ClsModbusData.ParentID_HasChild;
             parent.Ethernet.IPAddress = C_IP;
             parent.Ethernet.SubnetMask = "255.0.0.0";
@@ -264,7 +264,7 @@ namespace SoltaRio.Tests
 
                 // The parent's rows: set model against the model found at each place.
                 var grid = Field<DataGridView>(frm, "grdItem");
-                Assert.Equal(new object[] { "EMU4-CNT-MB", "EMU4-A2", "EMU4-VA2", "" },
+                Assert.Equal(new object[] { "EMU4-CNT-MB", "EMU4-VA2", "EMU4-A2", "" },
                              grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value).ToArray());
             }
         }
