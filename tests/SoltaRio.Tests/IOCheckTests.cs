@@ -21,25 +21,15 @@ namespace SoltaRio.Tests
     /// device collection's: these tests set the ClsProgram statics, so they run in the ClsConfig
     /// collection.
     /// </summary>
-    public class IOCheckDeviceFixture : IDisposable
+    public class IOCheckDeviceFixture : StandInFixture
     {
-        public static readonly string IPAddress = "127.0.2." + (Process.GetCurrentProcess().Id % 250 + 2);
+        public static readonly string IPAddress = LoopbackAddress(4);
 
         /// <summary>A loopback address where nothing listens.</summary>
-        public static readonly string UnreachableAddress = "127.0.3." + (Process.GetCurrentProcess().Id % 250 + 2);
+        public static readonly string UnreachableAddress = LoopbackAddress(3);
 
-        private readonly StandInDevice mDevice;
-
-        public IOCheckDeviceFixture()
+        public IOCheckDeviceFixture() : base(IPAddress)
         {
-            string dir = Path.GetDirectoryName(new Uri(typeof(IOCheckDeviceFixture).Assembly.CodeBase).LocalPath);
-            mDevice = new StandInDevice(new ClsDeviceConfigFile().Read(Path.Combine(dir, ClsDeviceConfigFile.C_FILE_NAME)));
-            mDevice.Start(System.Net.IPAddress.Parse(IPAddress));
-        }
-
-        public void Dispose()
-        {
-            mDevice.Stop();
         }
     }
 

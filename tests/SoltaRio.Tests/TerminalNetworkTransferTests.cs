@@ -26,22 +26,12 @@ namespace SoltaRio.Tests
         /// A control-unit stand-in with DeviceConfig.xml on a loopback address apart from
         /// DeviceFixture's, for the classes that cannot join the device collection.
         /// </summary>
-        public class OwnDevice : IDisposable
+        public class OwnDevice : StandInFixture
         {
-            public static readonly string IPAddress = "127.0.2." + (System.Diagnostics.Process.GetCurrentProcess().Id % 250 + 2);
+            public static readonly string IPAddress = LoopbackAddress(2);
 
-            private readonly StandInDevice mDevice;
-
-            public OwnDevice()
+            public OwnDevice() : base(IPAddress)
             {
-                string dir = Path.GetDirectoryName(new Uri(typeof(OwnDevice).Assembly.CodeBase).LocalPath);
-                mDevice = new StandInDevice(new ClsDeviceConfigFile().Read(Path.Combine(dir, ClsDeviceConfigFile.C_FILE_NAME)));
-                mDevice.Start(System.Net.IPAddress.Parse(IPAddress));
-            }
-
-            public void Dispose()
-            {
-                mDevice.Stop();
             }
         }
 
