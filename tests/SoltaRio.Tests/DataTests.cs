@@ -175,12 +175,13 @@ namespace SoltaRio.Tests
             Assert.Equal(new[] { 0x0100, 0x0101, 0x0102, 0x0103 }, codes.Keys.OrderBy(x => x));
             Assert.All(codes.Values, model => Assert.NotNull(en.FindModel(model)));
 
-            // The measuring units carry items of every measure type, and each multiplier an item
-            // names is defined by its model.
+            // The measuring units carry items of the measure types the screens read (the monitor
+            // polls Instant and Digital and leaves Status out), and each multiplier an item names
+            // is defined by its model.
             var units = new[] { "EMU4-A2", "EMU4-VA2", "EMU4-AX4" }.Select(en.FindModel).ToList();
             var types = units.SelectMany(x => x.MeasureItemList).Select(x => x.MeasureType).Distinct().OrderBy(x => x);
-            Assert.Equal(new[] { (int)ClsMeasureItem.MeasureTypeEnum.Instant, (int)ClsMeasureItem.MeasureTypeEnum.Integrate,
-                                 (int)ClsMeasureItem.MeasureTypeEnum.Digital, (int)ClsMeasureItem.MeasureTypeEnum.Status }, types);
+            Assert.Equal(new[] { (int)ClsMeasureItem.MeasureTypeEnum.Instant, (int)ClsMeasureItem.MeasureTypeEnum.Digital,
+                                 (int)ClsMeasureItem.MeasureTypeEnum.Status }, types);
             Assert.All(units.SelectMany(u => u.MeasureItemList.Where(i => i.MultiplierID != 0).Select(i => new { u, i })),
                        x => Assert.Contains(x.u.MultiplierItemList, m => m.ID == x.i.MultiplierID));
             Assert.True(en.isMultiCircuit("EMU4-VA2"));

@@ -286,11 +286,11 @@ namespace SoltaRio.Tests
                     return Column(grid, 2);
                 };
 
-                // EMU4-A2 rows: current (10^-1), active power (10^-2), energy (not polled), alarm.
-                Assert.Equal(new[] { "1", "3", "4", "5" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
-                Assert.Equal(new[] { "12.3", "45.67", "", "ON" }, monitorCircuit(0));
+                // EMU4-A2 rows: current (10^-1), active power (10^-2), alarm; each shows a value.
+                Assert.Equal(new[] { "1", "3", "5" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
+                Assert.Equal(new[] { "12.3", "45.67", "ON" }, monitorCircuit(0));
                 // Circuit B lies one circuit stride further, behind the whole EMU4-VA2 block.
-                Assert.Equal(new[] { "8.7", "23.45", "", "OFF" }, monitorCircuit(1));
+                Assert.Equal(new[] { "8.7", "23.45", "OFF" }, monitorCircuit(1));
                 Assert.Equal(Text.ID013021, Field<Button>(monitor, "btnMonitoring").Text);
                 Assert.True(Field<Control>(monitor, "tvTerminal").Enabled);
             }
