@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using SoltaRio.Controls;
 using SoltaRio.Data;
 using SoltaRio.UI;
 using Xunit;
+using static SoltaRio.Tests.FormDriver;
 
 namespace SoltaRio.Tests
 {
@@ -84,25 +84,6 @@ namespace SoltaRio.Tests
             get { return ClsProgram.gFmlManager.TerminalConfig.ContactOutputConfig; }
         }
 
-        private static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType()
-                         .GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)
-                         .Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType()
-                            .GetField(name, BindingFlags.Instance | BindingFlags.NonPublic)
-                            .GetValue(target);
-        }
-
-        private static void SetField(object target, string name, object value)
-        {
-            target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
-        }
-
         private static ClsMeasureElementData Point(UnitIdxEnum unit, CircuitIdxEnum circuit, int item)
         {
             return new ClsMeasureElementData { TerminalOID = 1, UnitIdx = unit, CircuitIdx = circuit, MeasureItemID = item };
@@ -133,7 +114,7 @@ namespace SoltaRio.Tests
         #region Jobs
 
         [Fact]
-        public void ControlMethod_Change_ClearsTheOldControlData()
+        public void ControlMethod_ChangeConfirmed_StoresTheNewType_AndClearsTheOldControlData()
         {
             Config.UpdateContactOutput(1, new ClsContactOutputData { OutputID = 1, Name = "Fan" });
             ClsProgram.gFmlManager.WriteContactOutputConfig();
@@ -142,7 +123,17 @@ namespace SoltaRio.Tests
             {
                 frm.ControlType = ControlTypeEnum.Interlock;
                 frm.Show();
-                Assert.True((bool)Call(frm, "ChangeControlType", ControlTypeEnum.Compressor));
+                Field<RadioButton>(frm, "rdoCompressor").Checked = true;
+
+                // Answered No, the screen stays open and nothing is stored.
+                Assert.Equal(new[] { SoltaRio.Resource.Application.ID020801 }, WhenShown(() => Click(frm, "btnOK_Click")));
+                Assert.Equal(DialogResult.None, frm.DialogResult);
+                Assert.Equal(ControlTypeEnum.Interlock, new ClsContactOutputConfigFile().Read(ClsProgram.gFmlManager.ContactOutputConfigPath).ControlType);
+
+                WhenShown(() => Click(frm, "btnOK_Click"), box => box.DialogResult = DialogResult.Yes);
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.Equal(ControlTypeEnum.Compressor, frm.ControlType);
+                Assert.Equal(ControlTypeEnum.Compressor, Config.ControlType);
             }
 
             ClsContactOutputConfig stored = Reopen();
