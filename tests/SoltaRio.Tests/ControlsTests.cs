@@ -1,7 +1,7 @@
-using System.Linq;
 using System.Windows.Forms;
 using SoltaRio.Controls;
 using Xunit;
+using static SoltaRio.Tests.FormDriver;
 
 namespace SoltaRio.Tests
 {
@@ -38,48 +38,25 @@ namespace SoltaRio.Tests
             }
         }
 
-        /// <summary>
-        /// Closes the message box the next call opens, from inside its modal loop (Mono shows
-        /// message boxes as a MessageBoxForm).
-        /// </summary>
-        private static Timer CloseMessageBoxSoon()
-        {
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    form.Close();
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
         [Fact]
-        public void NumericLimitTextBox_AnalogLimits_RefuseExtraDigitsAndLetters()
+        public void NumericLimitTextBox_TypedKeys_KeepThePatternAndTheDigitCounts()
         {
-            // As FrmILControlSetting's designer sets the analog limit boxes.
-            TypedBox box = new TypedBox
+            // As FrmILControlSetting's designer sets the analog limit boxes: letters, a fourth
+            // decimal and a twelfth digit are refused.
+            TypedBox analog = new TypedBox
             {
                 InputLimit = "[-]?\\d{0,8}(\\.\\d{0,3})?$|^[-]?\\d{0,9}(\\.\\d{0,2})?$|^[-]?\\d{0,10}(\\.\\d{0,1})?$|^[-]?\\d{0,11}",
                 IntLength = 11,
                 NumericLength = 11,
                 ScaleLength = 3,
             };
+            Assert.Equal("-12345678.123", analog.Type("-1a2345678.1234"));
+            analog.Text = string.Empty;
+            Assert.Equal("12345678901", analog.Type("123456789012."));
 
-            Assert.Equal("-12345678.123", box.Type("-1a2345678.1234"));
-
-            box.Text = string.Empty;
-            Assert.Equal("12345678901", box.Type("123456789012."));
-        }
-
-        [Fact]
-        public void NumericLimitTextBox_FixedValue_KeepsTotalDigitsWithinNumericLength()
-        {
-            // As FrmExpressionSetting's designer sets the fixed value box: up to 5 decimals, 11
-            // digits in all.
-            TypedBox box = new TypedBox
+            // As FrmExpressionSetting's designer sets the fixed value box: up to 5 decimals, but
+            // 11 digits in all.
+            TypedBox fixedValue = new TypedBox
             {
                 InputLimit = "[-]?\\d{0,6}(\\.\\d{0,5})?$|^[-]?\\d{0,7}(\\.\\d{0,4})?$|^[-]?\\d{0,8}(\\.\\d{0,3})?$|" +
                              "^[-]?\\d{0,9}(\\.\\d{0,2})?$|^[-]?\\d{0,10}(\\.\\d{0,1})?$|^[-]?\\d{0,11}",
@@ -87,25 +64,19 @@ namespace SoltaRio.Tests
                 NumericLength = 11,
                 ScaleLength = 5,
             };
+            Assert.Equal("1234567.1234", fixedValue.Type("1234567.12345"));
 
-            Assert.Equal("1234567.1234", box.Type("1234567.12345"));
-        }
-
-        [Fact]
-        public void NumericLimitTextBox_NoScale_RefusesPointAndFourthDigit_AfterTheFormsHandler()
-        {
             // As FrmIPAddressConfirmation sets an address part, with its KeyPress handler that
-            // refuses the minus sign the pattern would allow.
-            TypedBox box = new TypedBox
+            // refuses the minus sign the pattern would allow: no point, no fourth digit.
+            TypedBox addressPart = new TypedBox
             {
                 InputLimit = "[-]?\\d{0,3}",
                 IntLength = 3,
                 NumericLength = 4,
                 ScaleLength = 0,
             };
-            box.KeyPress += (s, e) => { if (e.KeyChar == '-') { e.Handled = true; } };
-
-            Assert.Equal("192", box.Type("-1.924"));
+            addressPart.KeyPress += (s, e) => { if (e.KeyChar == '-') { e.Handled = true; } };
+            Assert.Equal("192", addressPart.Type("-1.924"));
         }
 
         [Fact]
@@ -129,14 +100,10 @@ namespace SoltaRio.Tests
         public void PasswordTextBox_Empty_WarnsAndGivesNoPassword()
         {
             ClsPasswordTextBox box = new ClsPasswordTextBox();
-            string password;
-            bool result;
+            string password = null;
+            bool result = true;
 
-            using (Timer timer = CloseMessageBoxSoon())
-            {
-                result = box.checkPassword("Enter the password.", out password);
-            }
-
+            Assert.Equal(new[] { "Enter the password." }, WhenShown(() => result = box.checkPassword("Enter the password.", out password)));
             Assert.False(result);
             Assert.Equal(string.Empty, password);
         }

@@ -74,44 +74,6 @@ namespace SoltaRio.Tests
         }
 
         [Fact]
-        public void UpdateFamily_RenamesFolderAndListEntry()
-        {
-            var manager = ProjectWithFamily("Line1");
-
-            Assert.True(manager.UpdateFamily(manager.GetFamilyDataByName("Line1"), "Line2"));
-
-            Assert.False(Directory.Exists(Path.Combine(mProjectDir, "Line1")));
-            Assert.True(File.Exists(Path.Combine(mProjectDir, "Line2", "TerminalConfig.xml")));
-            Assert.Equal("Line2", OpenProject().GetFamilyDataById(1).Name);
-        }
-
-        [Fact]
-        public void DuplicateFamily_CopiesFolderAndAddsListEntry()
-        {
-            var manager = ProjectWithFamily("Line1");
-
-            Assert.True(manager.DuplicateFamily("Line1", new ClsFamilyData { Id = 2, Name = "Line1 copy" }));
-
-            foreach (string file in new[] { "TerminalConfig.xml", "NetworkConfig.xml", "ControlConfig.xml" })
-            {
-                Assert.Equal(File.ReadAllText(Path.Combine(mProjectDir, "Line1", file)),
-                             File.ReadAllText(Path.Combine(mProjectDir, "Line1 copy", file)));
-            }
-            Assert.Equal(new[] { "Line1", "Line1 copy" }, OpenProject().FamilyDataList.Select(x => x.Name));
-        }
-
-        [Fact]
-        public void DeleteFamily_RemovesFolderAndListEntry()
-        {
-            var manager = ProjectWithFamily("Line1");
-
-            Assert.True(manager.DeleteFamily(manager.GetFamilyDataByName("Line1")));
-
-            Assert.False(Directory.Exists(Path.Combine(mProjectDir, "Line1")));
-            Assert.Empty(OpenProject().FamilyDataList);
-        }
-
-        [Fact]
         public void WriteTerminalConfig_All_SavesTerminalsThatReadBackInAnotherManager()
         {
             var manager = ProjectWithFamily("Line1");

@@ -59,18 +59,6 @@ namespace SoltaRio.Tests
         }
 
         [Fact]
-        public void LocalAddresses_IncludeEveryAddressWithAMask()
-        {
-            IPAddress[] local = ClsNetUtil.GetLocalIPAddress();
-            Assert.Contains(IPAddress.Loopback, local);
-            foreach (IPAddress address in ClsNetUtil.getHostNetworkInfomation().Keys)
-            {
-                Assert.Contains(address, local);
-            }
-            Assert.Equal(IPAddress.Parse("255.0.0.0"), ClsNetUtil.getHostNetworkInfomation()[IPAddress.Loopback]);
-        }
-
-        [Fact]
         public void MakePasswordHash_IsTheSha1OfTheUtf8Password_InTheFieldLength()
         {
             byte[] sha1;

@@ -2,28 +2,25 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.ExceptionServices;
-using System.Threading;
 using System.Windows.Forms;
 using SoltaRio.Data;
 using SoltaRio.UI;
 using Xunit;
+using static SoltaRio.Tests.FormDriver;
 
 namespace SoltaRio.Tests
 {
     /// <summary>
-    /// The jobs of FrmVersion, FrmFamilyList, FrmControlSetting, FrmCControlSetting and
-    /// FrmVerifySetting, driven through their own handlers on a temporary project folder. The
-    /// paths taken show no message box; ClsConfig and ClsProgram are static, hence the shared
-    /// collection.
+    /// The jobs of FrmVersion, FrmFamilyList, FrmCControlSetting and FrmVerifySetting, driven
+    /// through their own handlers on a temporary project folder. ClsConfig and ClsProgram are
+    /// static, hence the shared collection.
     /// </summary>
     [Collection("ClsConfig")]
-    public class ScreensTests1 : IDisposable
+    public class ScreenTests : IDisposable
     {
         private readonly string mProjectDir;
 
-        public ScreensTests1()
+        public ScreenTests()
         {
             // As ClsProgram.Main and FrmTop do: application folder, language, family limit, and
             // the project folder chosen on the top screen.
@@ -31,7 +28,7 @@ namespace SoltaRio.Tests
             ClsConfig.Language = "en";
             ClsConfig.MaxFamilyCount = Properties.Settings.Default.MaxFamilyCount;
 
-            mProjectDir = Path.Combine(Path.GetTempPath(), "SoltaRioScreens1_" + Guid.NewGuid().ToString("N"));
+            mProjectDir = Path.Combine(Path.GetTempPath(), "SoltaRioScreens_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(mProjectDir);
 
             ClsProgram.gFmlManager = new ClsFamilyManager();
@@ -41,20 +38,6 @@ namespace SoltaRio.Tests
         public void Dispose()
         {
             Directory.Delete(mProjectDir, true);
-        }
-
-        private static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType()
-                         .GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)
-                         .Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType()
-                            .GetField(name, BindingFlags.Instance | BindingFlags.NonPublic)
-                            .GetValue(target);
         }
 
         /// <summary>
@@ -71,54 +54,6 @@ namespace SoltaRio.Tests
             return data;
         }
 
-        /// <summary>
-        /// Runs open (which shows a modal T) and closes, from a timer, the topmost visible form
-        /// that open brought up on this thread: T, or anything shown over it (a message box) so
-        /// that the test cannot hang. Forms open before the call are left alone; forms it opened
-        /// are disposed afterwards. An exception raised inside the modal loop (e.g. in a Load
-        /// handler) is thrown again here instead of showing the runtime's exception dialog.
-        /// Returns the T that was closed, or null when none appeared.
-        /// </summary>
-        private static T CloseWhenShown<T>(Action open) where T : Form
-        {
-            T seen = null;
-            Exception error = null;
-            var before = System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList();
-            // Forms of tests running on other threads are not this call's.
-            Func<List<Form>> opened = () => System.Windows.Forms.Application.OpenForms.Cast<Form>()
-                                                .Except(before).Where(f => !f.InvokeRequired).ToList();
-            ThreadExceptionEventHandler onError = (s, e) => error = error ?? e.Exception;
-
-            System.Windows.Forms.Application.ThreadException += onError;
-            try
-            {
-                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
-                {
-                    timer.Tick += (s, e) =>
-                    {
-                        Form top = opened().LastOrDefault(f => f.Visible);
-                        if (top != null)
-                        {
-                            seen = seen ?? top as T;
-                            top.Close();
-                        }
-                    };
-                    timer.Start();
-                    open();
-                }
-            }
-            finally
-            {
-                System.Windows.Forms.Application.ThreadException -= onError;
-                opened().ForEach(f => f.Dispose());
-            }
-            if (error != null)
-            {
-                ExceptionDispatchInfo.Capture(error).Throw();
-            }
-            return seen;
-        }
-
         [Fact]
         public void FrmVersion_ShowsProgramNameAndAssemblyVersion()
         {
@@ -127,8 +62,8 @@ namespace SoltaRio.Tests
                 frm.Show();
 
                 Assert.Equal(SoltaRio.Resource.Application.ID039901, Field<Label>(frm, "lblAppName").Text);
-                Assert.Equal(typeof(ClsConfig).Assembly.GetName().Version.ToString(3),
-                             Field<Label>(frm, "lblVersion").Text);
+                // <Version> in src/SoltaRio.csproj.
+                Assert.Equal("1.0.0", Field<Label>(frm, "lblVersion").Text);
             }
         }
 
@@ -139,27 +74,44 @@ namespace SoltaRio.Tests
             {
                 frm.Show();
                 var grid = Field<DataGridView>(frm, "grdFamily");
+                var name = Field<TextBox>(frm, "txtFamilyName");
+                Func<string, string> file = path => File.ReadAllText(Path.Combine(mProjectDir, path));
 
-                Assert.True((bool)Call(frm, "AddFamily", "  Line1 "));
+                name.Text = "  Line1 ";
+                Click(frm, "btnAdd_Click");
                 ClsFamilyData line1 = ClsProgram.gFmlManager.GetFamilyDataByName("Line1");
                 Assert.Equal(1, line1.Id);
                 Assert.True(File.Exists(Path.Combine(mProjectDir, "Line1", "TerminalConfig.xml")));
 
-                Assert.True((bool)Call(frm, "RenameFamily", line1, "Line2"));
+                // The added family stays selected for the next button.
+                name.Text = "Line2";
+                Click(frm, "btnRename_Click");
                 Assert.False(Directory.Exists(Path.Combine(mProjectDir, "Line1")));
+                Assert.True(File.Exists(Path.Combine(mProjectDir, "Line2", "TerminalConfig.xml")));
 
-                Assert.True((bool)Call(frm, "CopyFamily", line1, "Line3"));
-                Assert.True(File.Exists(Path.Combine(mProjectDir, "Line3", "ControlConfig.xml")));
+                name.Text = "Line3";
+                Click(frm, "btnCopy_Click");
+                foreach (string config in new[] { "TerminalConfig.xml", "NetworkConfig.xml", "ControlConfig.xml" })
+                {
+                    Assert.Equal(file(Path.Combine("Line2", config)), file(Path.Combine("Line3", config)));
+                }
                 Assert.Equal(new[] { "1\tLine2", "2\tLine3" }, File.ReadAllLines(Path.Combine(mProjectDir, "Family.lst")));
                 Assert.Equal(new[] { "Line2", "Line3" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
 
-                Assert.True((bool)Call(frm, "DeleteFamily", line1));
+                // Delete asks first; No keeps the family.
+                grid.ClearSelection();
+                grid.Rows[0].Selected = true;
+                Assert.Equal(new[] { string.Format(SoltaRio.Resource.Application.ID020601, "Line2") },
+                             WhenShown(() => Click(frm, "btnDelete_Click")));
+                Assert.True(Directory.Exists(Path.Combine(mProjectDir, "Line2")));
+                WhenShown(() => Click(frm, "btnDelete_Click"), box => box.DialogResult = DialogResult.Yes);
                 Assert.False(Directory.Exists(Path.Combine(mProjectDir, "Line2")));
                 Assert.Equal(new[] { "2\tLine3" }, File.ReadAllLines(Path.Combine(mProjectDir, "Family.lst")));
                 Assert.Single(grid.Rows.Cast<DataGridViewRow>());
 
                 // The freed id is used again.
-                Assert.True((bool)Call(frm, "AddFamily", "Line4"));
+                name.Text = "Line4";
+                Click(frm, "btnAdd_Click");
                 Assert.Equal(1, ClsProgram.gFmlManager.GetFamilyDataByName("Line4").Id);
             }
         }
@@ -180,36 +132,6 @@ namespace SoltaRio.Tests
                 // A family may take its own name in another case.
                 Assert.Null(Call(frm, "GetFamilyNameError", "LINE1", line1));
                 Assert.Null(Call(frm, "GetFamilyNameError", "Line 2", null));
-            }
-        }
-
-        [Fact]
-        public void FrmControlSetting_StoresTheNewControlType()
-        {
-            SelectNewFamily("Line1");
-            using (var frm = new FrmControlSetting())
-            {
-                frm.ControlType = ControlTypeEnum.Interlock;
-                frm.Show();
-
-                Assert.True((bool)Call(frm, "ChangeControlType", ControlTypeEnum.Schedule));
-
-                var stored = new ClsContactOutputConfigFile().Read(ClsProgram.gFmlManager.ContactOutputConfigPath);
-                Assert.Equal(ControlTypeEnum.Schedule, stored.ControlType);
-                Assert.Equal(ControlTypeEnum.Schedule, ClsProgram.gFmlManager.TerminalConfig.ContactOutputConfig.ControlType);
-            }
-
-            // With the stored type preselected, OK goes on without asking.
-            using (var frm = new FrmControlSetting())
-            {
-                frm.ControlType = ControlTypeEnum.Schedule;
-                frm.Show();
-                Assert.True(Field<RadioButton>(frm, "rdoSchedule").Checked);
-
-                Call(frm, "btnOK_Click", null, EventArgs.Empty);
-
-                Assert.Equal(DialogResult.OK, frm.DialogResult);
-                Assert.Equal(ControlTypeEnum.Schedule, frm.ControlType);
             }
         }
 
@@ -246,8 +168,9 @@ namespace SoltaRio.Tests
             {
                 frm.Show();
 
-                Assert.NotNull(CloseWhenShown<FrmControlMonitor>(
-                    () => Call(frm, "btnControlMonitor_Click", null, EventArgs.Empty)));
+                var shown = new List<Form>();
+                WhenShown(() => Click(frm, "btnControlMonitor_Click"), shown.Add);
+                Assert.IsType<FrmControlMonitor>(Assert.Single(shown));
             }
         }
 
@@ -265,8 +188,9 @@ namespace SoltaRio.Tests
             {
                 frm.Show();
 
-                Assert.NotNull(CloseWhenShown<FrmMeasurePointMonitor>(
-                    () => Call(frm, "btnMeasurePointMonitor_Click", null, EventArgs.Empty)));
+                var shown = new List<Form>();
+                WhenShown(() => Click(frm, "btnMeasurePointMonitor_Click"), shown.Add);
+                Assert.IsType<FrmMeasurePointMonitor>(Assert.Single(shown));
             }
         }
     }

@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using SoltaRio.Data;
 using SoltaRio.UI;
 using SoltaRio.Util;
 using Xunit;
+using static SoltaRio.Tests.FormDriver;
 
 namespace SoltaRio.Tests
 {
@@ -19,14 +19,14 @@ namespace SoltaRio.Tests
     /// written there.
     /// </summary>
     [Collection("ClsConfig")]
-    public class Issue5Tests : IDisposable
+    public class ProjectFamilyTests : IDisposable
     {
         private readonly string mBinDir = Path.GetDirectoryName(new Uri(typeof(ClsConfig).Assembly.CodeBase).LocalPath);
-        private readonly string mRoot = Path.Combine(Path.GetTempPath(), "SoltaRioIssue5_" + Guid.NewGuid().ToString("N"));
+        private readonly string mRoot = Path.Combine(Path.GetTempPath(), "SoltaRioProjects_" + Guid.NewGuid().ToString("N"));
         private readonly CultureInfo mUICulture = ClsCultureUtil.GetUICulture();
         private readonly CultureInfo mResourceCulture = SoltaRio.Resource.Application.Culture;
 
-        public Issue5Tests()
+        public ProjectFamilyTests()
         {
             // As ClsProgram.Main does, with the application folder in a temporary place.
             ClsConfig.AppDirPath = Path.Combine(mRoot, "app");
@@ -52,20 +52,6 @@ namespace SoltaRio.Tests
             SoltaRio.Resource.Application.Culture = mResourceCulture;
         }
 
-        private static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType()
-                         .GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)
-                         .Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType()
-                            .GetField(name, BindingFlags.Instance | BindingFlags.NonPublic)
-                            .GetValue(target);
-        }
-
         /// <summary>
         /// A project folder under the temporary root.
         /// </summary>
@@ -77,66 +63,13 @@ namespace SoltaRio.Tests
         }
 
         /// <summary>
-        /// Runs open, which shows modal forms, and from a timer hands each form it opens to look
-        /// (once) and then closes it unless look has closed it with a result. Returns the console
-        /// text written meanwhile, where ClsAppMessage echoes each message it shows.
-        /// </summary>
-        private static string WhenShown(Action open, Action<Form> look)
-        {
-            var before = System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList();
-            var handled = new HashSet<Form>();
-            Exception error = null;
-            TextWriter console = Console.Out;
-            var text = new StringWriter();
-            Console.SetOut(text);
-            try
-            {
-                using (var timer = new Timer { Interval = 100 })
-                {
-                    timer.Tick += (s, e) =>
-                    {
-                        Form top = System.Windows.Forms.Application.OpenForms.Cast<Form>()
-                                       .Except(before).LastOrDefault(f => !f.InvokeRequired && f.Visible);
-                        if (top == null || !handled.Add(top))
-                        {
-                            return;
-                        }
-                        try
-                        {
-                            look(top);
-                        }
-                        catch (Exception ex)
-                        {
-                            error = error ?? ex;
-                        }
-                        if (top.DialogResult == DialogResult.None)
-                        {
-                            top.Close();
-                        }
-                    };
-                    timer.Start();
-                    open();
-                }
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
-            if (error != null)
-            {
-                throw new Exception("look failed", error);
-            }
-            return text.ToString();
-        }
-
-        /// <summary>
         /// Chooses a language in the language dialog and presses OK.
         /// </summary>
         private static void ChooseLanguage(FrmLanguage frm, string langCode)
         {
             var cmbLang = Field<ComboBox>(frm, "cmbLang");
             cmbLang.SelectedIndex = cmbLang.Items.Cast<FrmLanguage.LanguageOption>().ToList().FindIndex(o => o.LangCode == langCode);
-            Call(frm, "btnOK_Click", null, EventArgs.Empty);
+            Click(frm, "btnOK_Click");
         }
 
         [Fact]
@@ -164,12 +97,12 @@ namespace SoltaRio.Tests
             using (var frm = new FrmTop())
             {
                 frm.Show();
-                WhenShown(() => Call(frm, "btnLanguage_Click", null, EventArgs.Empty),
+                WhenShown(() => Click(frm, "btnLanguage_Click"),
                           f => ChooseLanguage((FrmLanguage)f, "en"));
                 Assert.False(frm.Reload);
                 Assert.True(frm.Visible);
 
-                WhenShown(() => Call(frm, "btnLanguage_Click", null, EventArgs.Empty),
+                WhenShown(() => Click(frm, "btnLanguage_Click"),
                           f => ChooseLanguage((FrmLanguage)f, "ja"));
                 Assert.True(frm.Reload);
                 Assert.False(frm.Visible);
@@ -239,13 +172,13 @@ namespace SoltaRio.Tests
                 Assert.Equal(projects.Take(10).Select(Path.GetFileName), pnlRecent.Controls.Cast<Control>().Select(c => c.Text));
 
                 // Opening a listed project moves it to the top.
-                WhenShown(() => Call(frm, "ProjectSelected", projects[4]), f => { });
+                WhenShown(() => Call(frm, "ProjectSelected", projects[4]));
                 var expected = new[] { projects[4] }.Concat(projects.Take(10).Where(p => p != projects[4])).ToList();
                 Assert.Equal(expected, File.ReadAllLines(ClsConfig.ClsRecentProjectFile.FilePath));
 
                 // A new one pushes the oldest out.
                 string newest = NewDir("P13");
-                WhenShown(() => Call(frm, "ProjectSelected", newest), f => { });
+                WhenShown(() => Call(frm, "ProjectSelected", newest));
                 Assert.Equal(new[] { newest }.Concat(expected.Take(9)), File.ReadAllLines(ClsConfig.ClsRecentProjectFile.FilePath));
                 Assert.Equal(10, pnlRecent.Controls.Count);
             }
@@ -262,10 +195,10 @@ namespace SoltaRio.Tests
                 frm.Show();
                 var shown = new List<Form>();
 
-                string text = WhenShown(() => Call(frm, "RecentProject_LinkClicked", Field<FlowLayoutPanel>(frm, "pnlRecent").Controls[0], null),
+                List<string> texts = WhenShown(() => Call(frm, "RecentProject_LinkClicked", Field<FlowLayoutPanel>(frm, "pnlRecent").Controls[0], null),
                                         shown.Add);
 
-                Assert.Contains(string.Format(SoltaRio.Resource.Application.ID020301, gone), text);
+                Assert.Contains(string.Format(SoltaRio.Resource.Application.ID020301, gone), texts);
                 Assert.DoesNotContain(shown, f => f is FrmFamilyList);
                 Assert.Equal(new[] { gone }, File.ReadAllLines(ClsConfig.ClsRecentProjectFile.FilePath));
             }
@@ -285,15 +218,16 @@ namespace SoltaRio.Tests
                 bool added = true;
                 bool copied = true;
 
-                string text = WhenShown(() =>
+                List<string> texts = WhenShown(() =>
                 {
                     added = (bool)Call(frm, "AddFamily", "Line3");
                     copied = (bool)Call(frm, "CopyFamily", line1, "Line3");
-                }, f => { });
+                });
 
                 Assert.False(added);
                 Assert.False(copied);
-                Assert.Contains(string.Format(SoltaRio.Resource.Application.ID020504, 2), text);
+                string full = string.Format(SoltaRio.Resource.Application.ID020504, 2);
+                Assert.Equal(new[] { full, full }, texts);
                 Assert.Equal(2, ClsProgram.gFmlManager.FamilyDataList.Count);
                 Assert.False(Directory.Exists(Path.Combine(ClsProgram.gFmlManager.ProjectDirPath, "Line3")));
             }
