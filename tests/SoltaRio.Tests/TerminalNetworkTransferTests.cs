@@ -2,20 +2,21 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using SoltaRio.Data;
 using SoltaRio.Stubs;
 using SoltaRio.UI;
 using SoltaRio.Util;
 using Xunit;
+using static SoltaRio.Tests.FormDriver;
+using Text = SoltaRio.Resource.Application;
 
 namespace SoltaRio.Tests
 {
     /// <summary>
     /// The jobs of FrmTerminalSetting, FrmWriteNetwork, FrmVerifyNetwork, FrmWriteSetting and
-    /// FrmReadSetting, through each screen's own methods on a temporary project; the click
-    /// handlers only add the input checks and message boxes around them. The jobs use
+    /// FrmReadSetting on a temporary project, through each screen's button handler; FrmWriteNetwork's
+    /// refuse the stand-in's loopback address, so its job runs the methods they call. The jobs use
     /// ClsProgram's family manager, so the class is in the ClsConfig collection and talks to a
     /// stand-in of its own (OwnDevice).
     /// </summary>
@@ -35,7 +36,7 @@ namespace SoltaRio.Tests
             }
         }
 
-        private static readonly string C_IP = OwnDevice.IPAddress;
+        private static readonly string sIP = OwnDevice.IPAddress;
         private const string C_PASSWORD = DeviceFixture.SettingPassword;
 
         private readonly string mProjectDir;
@@ -65,20 +66,17 @@ namespace SoltaRio.Tests
             Directory.Delete(mProjectDir, true);
         }
 
-        private static object Call(object target, string method, params object[] args)
+        /// <summary>
+        /// Types the password into the screen and clicks the handler; gives the texts of the
+        /// message boxes shown.
+        /// </summary>
+        private static List<string> ClickWithPassword(Form frm, string password, string handler)
         {
-            return target.GetType()
-                         .GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)
-                         .Invoke(target, args);
+            Field<TextBox>(frm, "txtPassword").Text = password;
+            return WhenShown(() => Click(frm, handler));
         }
 
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType()
-                            .GetField(name, BindingFlags.Instance | BindingFlags.NonPublic)
-                            .GetValue(target);
-        }
-
+        /// <summary>Selects a family and reads its files, as the family list does.</summary>
         private static void SelectFamily(string name)
         {
             ClsProgram.gFmlManager.SelectedFamily = ClsProgram.gFmlManager.GetFamilyDataByName(name);
@@ -97,7 +95,7 @@ namespace SoltaRio.Tests
             parent.ExtensionUnit1 = new ClsUnitData { Model = "EMU4-VA2", Name = "Feeder" };
             parent.ExtensionUnit2 = new ClsUnitData { Model = "EMU4-AX4", Name = "Pumps" };
             parent.Modbus.Address = ClsModbusData.ParentID_HasChild;
-            parent.Ethernet.IPAddress = C_IP;
+            parent.Ethernet.IPAddress = sIP;
             parent.Ethernet.SubnetMask = "255.0.0.0";
             for (int oid = 2; oid <= 3; oid++)
             {
@@ -118,20 +116,23 @@ namespace SoltaRio.Tests
             using (var frm = new FrmTerminalSetting())
             {
                 frm.Show();
-                Field<ComboBox>(frm, "cmbExUnit1").SelectedItem = "EMU4-VA2";
-                Field<TextBox>(frm, "txtExUnit1Name").Text = " Feeder ";
-                Field<TextBox>(frm, "txtIPAddress").Text = "198.51.100.10";
-                Field<TextBox>(frm, "txtSubnetMask").Text = "255.255.255.0";
-                Assert.True((bool)Call(frm, "Register"));
+                Assert.Equal(new[] { Text.ID020715, Text.ID020715 }, WhenShown(() =>
+                {
+                    Field<ComboBox>(frm, "cmbExUnit1").SelectedItem = "EMU4-VA2";
+                    Field<TextBox>(frm, "txtExUnit1Name").Text = " Feeder ";
+                    Field<TextBox>(frm, "txtIPAddress").Text = "198.51.100.10";
+                    Field<TextBox>(frm, "txtSubnetMask").Text = "255.255.255.0";
+                    Click(frm, "btnRegister_Click");
 
-                // Add selects the new child.
-                Call(frm, "btnAddTerminal_Click", null, EventArgs.Empty);
-                Field<TextBox>(frm, "txtMainUnitName").Text = "Child";
-                Field<TextBox>(frm, "txtIPAddress").Text = "198.51.100.11";
-                Field<TextBox>(frm, "txtSubnetMask").Text = "255.255.255.0";
-                Field<TextBox>(frm, "txtDefaultGateway").Text = "198.51.100.1";
-                Field<NumericUpDown>(frm, "nudSlaveAddress").Value = 5;
-                Assert.True((bool)Call(frm, "Register"));
+                    // Add selects the new child.
+                    Click(frm, "btnAddTerminal_Click");
+                    Field<TextBox>(frm, "txtMainUnitName").Text = "Child";
+                    Field<TextBox>(frm, "txtIPAddress").Text = "198.51.100.11";
+                    Field<TextBox>(frm, "txtSubnetMask").Text = "255.255.255.0";
+                    Field<TextBox>(frm, "txtDefaultGateway").Text = "198.51.100.1";
+                    Field<NumericUpDown>(frm, "nudSlaveAddress").Value = 5;
+                    Click(frm, "btnRegister_Click");
+                }));
             }
 
             Assert.Contains("<Model>EMU4-VA2</Model>", File.ReadAllText(ClsProgram.gFmlManager.TerminalConfigPath));
@@ -162,31 +163,20 @@ namespace SoltaRio.Tests
             using (var frm = new FrmTerminalSetting())
             {
                 frm.Show();
-                Func<string, bool> ip = s => (bool)Call(frm, "ChkIPAddress", s);
-                Func<string, bool> mask = s => (bool)Call(frm, "ChkSubnetMask", s);
-                Func<string, bool> gateway = s => (bool)Call(frm, "ChkDefaultGateway", s);
+                void Expect(bool ok, string check, params object[] values)
+                {
+                    Assert.All(values, v => Assert.Equal(ok, (bool)Call(frm, check, v)));
+                }
 
-                Assert.True(ip("198.51.100.10"));
+                Expect(true, "ChkIPAddress", "198.51.100.10");
                 // This network, loopback, multicast and above, broadcast host, not an address.
-                Assert.False(ip("0.1.2.3"));
-                Assert.False(ip("127.0.0.5"));
-                Assert.False(ip("224.0.0.1"));
-                Assert.False(ip("198.51.100.255"));
-                Assert.False(ip("198.51.100"));
-
-                Assert.True(mask("255.255.255.0"));
-                Assert.True(mask("255.255.255.252"));
+                Expect(false, "ChkIPAddress", "0.1.2.3", "127.0.0.5", "224.0.0.1", "198.51.100.255", "198.51.100");
+                Expect(true, "ChkSubnetMask", "255.255.255.0", "255.255.255.252");
                 // Not contiguous, /31, /32, all zero.
-                Assert.False(mask("255.0.255.0"));
-                Assert.False(mask("255.255.255.254"));
-                Assert.False(mask("255.255.255.255"));
-                Assert.False(mask("0.0.0.0"));
-
+                Expect(false, "ChkSubnetMask", "255.0.255.0", "255.255.255.254", "255.255.255.255", "0.0.0.0");
                 // The gateway may be left blank.
-                Assert.True(gateway(""));
-                Assert.True(gateway("198.51.100.1"));
-                Assert.False(gateway("198.51.100.255"));
-                Assert.False(gateway("0.0.0.0"));
+                Expect(true, "ChkDefaultGateway", "", "198.51.100.1");
+                Expect(false, "ChkDefaultGateway", "198.51.100.255", "0.0.0.0");
 
                 // A terminal keeps its own Modbus address; another's is refused.
                 Assert.True((bool)Call(frm, "ChkDuplicateSlaveAddress", 2, 2));
@@ -201,17 +191,16 @@ namespace SoltaRio.Tests
             using (var frm = new FrmWriteNetwork())
             {
                 frm.Show();
-                var grid = Field<DataGridView>(frm, "grdItem");
-
                 // The parent is selected first; the write reconnects to its (same) address.
-                string message = SoltaRio.Resource.Application.ID021603;
-                var args = new object[] { C_IP, C_PASSWORD, message };
-                Assert.True((bool)Call(frm, "writeNetwork", args));
-                Assert.Equal(SoltaRio.Resource.Application.ID021603, args[2]);
-
-                Assert.True((bool)Call(frm, "readNetwork", C_IP, C_PASSWORD));
-                Assert.Equal(new object[] { C_IP, "255.0.0.0", "", 0, "38400", "Even", "1" },
-                             grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value).ToArray());
+                var args = new object[] { sIP, C_PASSWORD, Text.ID021603 };
+                Assert.Empty(WhenShown(() =>
+                {
+                    Assert.True((bool)Call(frm, "writeNetwork", args));
+                    Assert.True((bool)Call(frm, "readNetwork", sIP, C_PASSWORD));
+                }));
+                Assert.Equal(Text.ID021603, args[2]);
+                Assert.Equal(new object[] { sIP, "255.0.0.0", "", 0, "38400", "Even", "1" },
+                             Field<DataGridView>(frm, "grdItem").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value).ToArray());
             }
         }
 
@@ -222,14 +211,14 @@ namespace SoltaRio.Tests
             using (var frm = new FrmWriteNetwork())
             {
                 frm.Show();
-                var local = System.Net.IPAddress.Parse("192.168.1.2");
-                var mask = System.Net.IPAddress.Parse("255.255.255.0");
+                object[] local = { System.Net.IPAddress.Parse("192.168.1.2"), System.Net.IPAddress.Parse("255.255.255.0") };
 
-                // Parent at C_IP with mask 255.0.0.0: another network than 192.168.1.0/24.
-                Assert.False((bool)Call(frm, "checkSameNetworkAddress", local, mask));
-                ClsProgram.gFmlManager.TerminalConfig.ParentTerminal.Ethernet.IPAddress = "192.168.1.20";
-                ClsProgram.gFmlManager.TerminalConfig.ParentTerminal.Ethernet.SubnetMask = "255.255.255.0";
-                Assert.True((bool)Call(frm, "checkSameNetworkAddress", local, mask));
+                // Parent at sIP with mask 255.0.0.0: another network than 192.168.1.0/24.
+                Assert.False((bool)Call(frm, "checkSameNetworkAddress", local));
+                ClsEthernetData ethernet = ClsProgram.gFmlManager.TerminalConfig.ParentTerminal.Ethernet;
+                ethernet.IPAddress = "192.168.1.20";
+                ethernet.SubnetMask = "255.255.255.0";
+                Assert.True((bool)Call(frm, "checkSameNetworkAddress", local));
             }
         }
 
@@ -241,21 +230,18 @@ namespace SoltaRio.Tests
             {
                 frm.ModelCode = new ClsModelCodeFile().Read(ClsConfig.ClsModelCodeFile.FilePath);
                 frm.Show();
+                Assert.Equal(new[] { Text.ID021802 }, ClickWithPassword(frm, C_PASSWORD, "btnVerifySettings_Click"));
 
-                Assert.True((bool)Call(frm, "confirmResult", C_IP, C_PASSWORD));
-
-                List<ClsConfigData> terminals = ClsProgram.gFmlManager.TerminalConfig.TerminalList;
                 Assert.Equal(new[]
                 {
                     ClsConfigData.E_VERIFICATION_RESULT.Mismatch,
                     ClsConfigData.E_VERIFICATION_RESULT.OK,
                     ClsConfigData.E_VERIFICATION_RESULT.Disconnected
-                }, terminals.Select(t => t.VerificationResult).ToArray());
+                }, ClsProgram.gFmlManager.TerminalConfig.TerminalList.Select(t => t.VerificationResult).ToArray());
 
                 // The parent's rows: set model against the model found at each place.
-                var grid = Field<DataGridView>(frm, "grdItem");
                 Assert.Equal(new object[] { "EMU4-CNT-MB", "EMU4-VA2", "EMU4-A2", "" },
-                             grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value).ToArray());
+                             Field<DataGridView>(frm, "grdItem").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value).ToArray());
             }
         }
 
@@ -283,52 +269,19 @@ namespace SoltaRio.Tests
             ClsProgram.gFmlManager.TerminalConfig.ContactOutputConfig.UpdateContactOutput(1, output);
             ClsProgram.gFmlManager.WriteContactOutputConfig();
 
-            // FrmWriteSetting's button: setting mode, the records and the three files, release.
             using (var frm = new FrmWriteSetting())
-            using (var dialog = new ClsProcessDialog())
             {
                 frm.Show();
-                var houseCom = new ClsHouseCom(Field<Label>(frm, "lblIPAddress").Text);
-                var switchMode = new ClsSwitchMode(frm, houseCom);
-                int mode = -1;
-                houseCom.EstablishConnection();
-                try
-                {
-                    Assert.True(switchMode.SwitchMode(C_PASSWORD, false, ref mode, dialog));
-                    Assert.True((bool)Call(frm, "WriteSettingData", houseCom, C_PASSWORD, ControlTypeEnum.Interlock, dialog));
-                    Assert.True(switchMode.ReleaseSettingMode(C_PASSWORD, dialog));
-                }
-                finally
-                {
-                    houseCom.CloseConnection();
-                }
-                Assert.True(switchMode.SwitchRunMode(C_PASSWORD, mode));
+                Assert.Equal(new[] { Text.ID021903 }, ClickWithPassword(frm, C_PASSWORD, "btnWriteSettings_Click"));
             }
 
-            // FrmReadSetting's button, into FamB: download, release, check, store, reload.
+            // Into FamB, whose parent is given the same unit's address.
             SelectFamily("FamB");
+            ClsProgram.gFmlManager.TerminalConfig.ParentTerminal.Ethernet.IPAddress = sIP;
             using (var frm = new FrmReadSetting())
-            using (var dialog = new ClsProcessDialog())
             {
                 frm.Show();
-                var houseCom = new ClsHouseCom(C_IP);
-                var switchMode = new ClsSwitchMode(frm, houseCom);
-                int mode = -1;
-                houseCom.EstablishConnection();
-                try
-                {
-                    Assert.True(switchMode.SwitchMode(C_PASSWORD, false, ref mode, dialog));
-                    Assert.True((bool)Call(frm, "GetSettingData", houseCom, C_PASSWORD, dialog));
-                    Assert.True(switchMode.ReleaseSettingMode(C_PASSWORD, dialog));
-                }
-                finally
-                {
-                    houseCom.CloseConnection();
-                }
-                Assert.True((bool)Call(frm, "ReadSettingData", C_PASSWORD, dialog));
-                Assert.True((bool)Call(frm, "ReadSettingDataCopy", C_PASSWORD, dialog));
-                Assert.True((bool)Call(frm, "ReadAllFiles", dialog));
-                Assert.True(switchMode.SwitchRunMode(C_PASSWORD, mode));
+                Assert.Equal(new[] { Text.ID021309 }, ClickWithPassword(frm, C_PASSWORD, "btnReadSettings_Click"));
             }
 
             foreach (string file in new[] { "TerminalConfig.xml", "NetworkConfig.xml", "ControlConfig.xml" })
@@ -345,26 +298,27 @@ namespace SoltaRio.Tests
         [Fact]
         public void WrongPassword_IsRefusedWithItsMessage()
         {
-            var houseCom = new ClsHouseCom(C_IP);
-            string networkError = string.Empty;
-            string downloadError = string.Empty;
-            byte[] data = null;
-            houseCom.EstablishConnection();
-            try
+            SetTerminals();
+            var refused = new[] { string.Format(Text.ID029903, "1000") };
+            // Verify's network read (FrmWriteNetwork's read is the same call); the setting read's
+            // switch to setting mode, before any download.
+            using (var frm = new FrmVerifyNetwork())
             {
-                // Network read (FrmWriteNetwork, FrmVerifyNetwork) and setting download (FrmReadSetting).
-                houseCom.ReadNetWorkInfo("9999", ref networkError, ref data);
-                Assert.False(houseCom.SettingFileDownload(0, ref data, "9999", ref downloadError));
-            }
-            finally
-            {
-                houseCom.CloseConnection();
+                frm.Show();
+                Assert.Equal(refused, ClickWithPassword(frm, "9999", "btnVerifySettings_Click"));
+                Assert.All(ClsProgram.gFmlManager.TerminalConfig.TerminalList,
+                           t => Assert.Equal(ClsConfigData.E_VERIFICATION_RESULT.None, t.VerificationResult));
             }
 
-            Assert.Equal(ClsHouseCom.C_ERR_INCORRECT_PASSWORD, networkError);
-            Assert.Equal(ClsHouseCom.C_ERR_INCORRECT_PASSWORD, downloadError);
-            Assert.Equal(string.Format(SoltaRio.Resource.Application.ID029903, "1000"),
-                         ClsHouseCom.GetErrorMessage(downloadError, null, false));
+            SelectFamily("FamB");
+            ClsProgram.gFmlManager.TerminalConfig.ParentTerminal.Ethernet.IPAddress = sIP;
+            string kept = File.ReadAllText(ClsProgram.gFmlManager.TerminalConfigPath);
+            using (var frm = new FrmReadSetting())
+            {
+                frm.Show();
+                Assert.Equal(refused, ClickWithPassword(frm, "9999", "btnReadSettings_Click"));
+            }
+            Assert.Equal(kept, File.ReadAllText(ClsProgram.gFmlManager.TerminalConfigPath));
         }
     }
 }
