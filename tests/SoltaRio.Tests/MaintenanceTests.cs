@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using SoltaRio.Data;
@@ -10,14 +9,15 @@ using SoltaRio.Stubs;
 using SoltaRio.UI;
 using SoltaRio.Util;
 using Xunit;
+using static SoltaRio.Tests.FormDriver;
 using ApplicationMessage = SoltaRio.Resource.Application;
 
 namespace SoltaRio.Tests
 {
     /// <summary>
     /// The maintenance jobs (event log, clock, passwords, logging unit, IP search, firmware
-    /// versions and update) through each screen's own methods on a temporary family whose parent
-    /// is a stand-in of this class's own, so that changed passwords and firmware stay here. The
+    /// versions and update) through each screen's buttons on a temporary family whose parent is
+    /// a stand-in of this class's own, so that changed passwords and firmware stay here. The
     /// jobs use ClsProgram's family manager and ClsConfig, hence the ClsConfig collection.
     /// </summary>
     [Collection("ClsConfig")]
@@ -35,7 +35,7 @@ namespace SoltaRio.Tests
             }
         }
 
-        private static readonly string C_IP = OwnDevice.IPAddress;
+        private static readonly string sIP = OwnDevice.IPAddress;
 
         /// <summary>Nothing listens there: the stand-in's host part is 2 or more.</summary>
         private const string C_UNREACHABLE_IP = "127.0.8.1";
@@ -70,7 +70,7 @@ namespace SoltaRio.Tests
             // one at 3 (none there).
             ClsSettingData config = ClsProgram.gFmlManager.TerminalConfig;
             config.ParentTerminal.Modbus.Address = ClsModbusData.ParentID_HasChild;
-            config.ParentTerminal.Ethernet.IPAddress = C_IP;
+            config.ParentTerminal.Ethernet.IPAddress = sIP;
             for (int oid = 2; oid <= 3; oid++)
             {
                 var child = new ClsConfigData { OID = oid, ID = oid };
@@ -86,46 +86,6 @@ namespace SoltaRio.Tests
         {
             File.Delete(ClsConfig.ClsFirmwareFile.FilePath);
             Directory.Delete(mProjectDir, true);
-        }
-
-        private static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType()
-                         .GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)
-                         .Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType()
-                            .GetField(name, BindingFlags.Instance | BindingFlags.NonPublic)
-                            .GetValue(target);
-        }
-
-        /// <summary>
-        /// Runs action and closes every message box it shows on this thread (a question is
-        /// answered No); returns their texts.
-        /// </summary>
-        private static List<string> ShownMessages(Action action)
-        {
-            var messages = new List<string>();
-            FieldInfo text = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
-                                               .GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form box in System.Windows.Forms.Application.OpenForms.Cast<Form>()
-                                 .Where(f => f.GetType() == text.DeclaringType && f.Visible && !f.InvokeRequired).ToList())
-                    {
-                        messages.Add((string)text.GetValue(box));
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return messages;
         }
 
         /// <summary>
@@ -163,9 +123,27 @@ namespace SoltaRio.Tests
             File.WriteAllBytes(ClsConfig.ClsFirmwareFile.FilePath, head.Concat(body).ToArray());
         }
 
+        /// <summary>
+        /// Clicks Output on the event log screen, for the latest events or all, into the output
+        /// folder with the setting password; returns the messages shown.
+        /// </summary>
+        private List<string> ExportEventLog(bool all, string ip = null)
+        {
+            using (var frm = new FrmEventLogOutput())
+            {
+                frm.Show();
+                Assert.Equal(sIP, Field<Label>(frm, "lblTerminalIP").Text);
+                Field<Label>(frm, "lblTerminalIP").Text = ip ?? sIP;
+                Field<TextBox>(frm, "txtSaveFolder").Text = mOutDir;
+                Field<TextBox>(frm, "txtPassword").Text = C_PASSWORD;
+                Field<RadioButton>(frm, all ? "rdbAll" : "rdb10Latest").Checked = true;
+                return WhenShown(() => Click(frm, "btnOutput_Click"));
+            }
+        }
+
         private static string[] ModeAndVersion()
         {
-            var modbusCom = new ClsModbusCom(C_IP);
+            var modbusCom = new ClsModbusCom(sIP);
             string errorCode = null;
             byte[] mode = null;
             byte[] version = null;
@@ -187,7 +165,7 @@ namespace SoltaRio.Tests
         /// </summary>
         private static List<byte[]> LatestEvents()
         {
-            var houseCom = new ClsHouseCom(C_IP);
+            var houseCom = new ClsHouseCom(sIP);
             string errorCode = null;
             int count = 0;
             byte[] data = null;
@@ -209,7 +187,7 @@ namespace SoltaRio.Tests
         /// </summary>
         private static void RefusedModeRead()
         {
-            var houseCom = new ClsHouseCom(C_IP);
+            var houseCom = new ClsHouseCom(sIP);
             string errorCode = null;
             byte[] mode = null;
             houseCom.EstablishConnection();
@@ -224,84 +202,51 @@ namespace SoltaRio.Tests
         }
 
         [Fact]
-        public void EventLog_LatestPart_IsWrittenToOneCsv()
+        public void EventLog_LatestPart_IsWrittenToOneCsv_WithoutStoppingTheUnit()
         {
             RefusedModeRead();
-            using (var frm = new FrmEventLogOutput())
-            using (var pd = new ClsProcessDialog())
-            {
-                frm.Show();
-                Assert.Equal(C_IP, Field<Label>(frm, "lblTerminalIP").Text);
-                var houseCom = new ClsHouseCom(C_IP);
-                object[] args = { houseCom, pd, C_PASSWORD, ClsHouseCom.E_EVENTLOG.Part, 0, null, 0 };
-                houseCom.EstablishConnection();
-                try
-                {
-                    Assert.True((bool)Call(frm, "readEventComm", args));
-                }
-                finally
-                {
-                    houseCom.CloseConnection();
-                }
-                int count = (int)args[4];
-                // The latest read does not stop the unit.
-                Assert.Equal(-1, (int)args[6]);
-                Assert.InRange(count, 1, 10);
-
-                Assert.True(new ClsEventLog().outputPartEventLogFile(mOutDir, DateTime.Now, count, (byte[])args[5], pd));
-            }
+            Assert.Equal(new[] { ApplicationMessage.ID022205 }, ExportEventLog(false));
 
             string file = Assert.Single(Directory.GetFiles(mOutDir));
             Assert.StartsWith("EventLog_Part_", Path.GetFileName(file));
             string[] rows = File.ReadAllLines(file);
             Assert.InRange(rows.Length, 1, 10);
             Assert.All(rows, r => Assert.Matches("^\"\\d{4}/\\d{2}/\\d{2} \\d{2}:\\d{2}:\\d{2}\",[01],\"000[13]\",255,\"[0-9A-F]{4}\"", r));
+            // No mode was read or changed before the read: the newest event is the refused one.
+            Assert.EndsWith(",\"0002\",\"1000\"", rows.Last());
         }
 
         [Fact]
-        public void EventLog_All_IsWrittenPerType_AndTheUnitRunsAgain()
+        public void EventLog_All_IsWrittenPerType_WhileStopped_AndTheUnitRunsAgain()
         {
             // A refused command gives an error-type event.
             RefusedModeRead();
-            var houseCom = new ClsHouseCom(C_IP);
+            Assert.Equal(new[] { ApplicationMessage.ID022205 }, ExportEventLog(true));
 
-            using (var frm = new FrmEventLogOutput())
-            using (var pd = new ClsProcessDialog())
-            {
-                frm.Show();
-                object[] args = { houseCom, pd, C_PASSWORD, ClsHouseCom.E_EVENTLOG.All, 0, null, 0 };
-                houseCom.EstablishConnection();
-                try
-                {
-                    Assert.True((bool)Call(frm, "readEventComm", args));
-                }
-                finally
-                {
-                    houseCom.CloseConnection();
-                }
-                // The full read stops the unit for a while; readEvent then restores its mode.
-                Assert.Equal(ClsHouseCom.C_RUN_MODE, (int)args[6]);
-                Assert.Equal("stop", ModeAndVersion()[0]);
-                Assert.True(new ClsEventLog().outputAllEventLogFile(mOutDir, DateTime.Now, (int)args[4], (byte[])args[5], pd));
-                Assert.True(new ClsSwitchMode(frm, houseCom).SwitchRunMode(C_PASSWORD, (int)args[6]));
-
-                string[] files = Directory.GetFiles(mOutDir).Select(Path.GetFileName).OrderBy(f => f).ToArray();
-                string stamp = files[0].Substring("EventLog_All_".Length);
-                Assert.Equal(new[] { "All", "Type1", "Type2", "Type3" }.Select(k => "EventLog_" + k + "_" + stamp).ToArray(), files);
-                string[] all = File.ReadAllLines(Path.Combine(mOutDir, files[0]));
-                Assert.Equal((int)args[4], all.Length);
-                Assert.Contains(File.ReadAllLines(Path.Combine(mOutDir, files[3])), r => r.EndsWith(",\"0002\",\"1000\""));
-            }
+            string[] files = Directory.GetFiles(mOutDir).Select(Path.GetFileName).OrderBy(f => f).ToArray();
+            string stamp = files[0].Substring("EventLog_All_".Length);
+            Assert.Equal(new[] { "All", "Type1", "Type2", "Type3" }.Select(k => "EventLog_" + k + "_" + stamp).ToArray(), files);
+            string[][] rows = files.Select(f => File.ReadAllLines(Path.Combine(mOutDir, f))).ToArray();
+            // Every record is in the file of its type, the refused read among the errors.
+            Assert.Equal(rows[0].OrderBy(r => r), rows.Skip(1).SelectMany(r => r).OrderBy(r => r));
+            Assert.Contains(rows[3], r => r.EndsWith(",\"0002\",\"1000\""));
+            // The read came after the mode read, the stop and setting mode; the mode is restored.
+            Assert.Equal(new[] { "0002", "0001", "0003" }, rows[0].Skip(rows[0].Length - 3).Select(r => r.Split(',')[4].Trim('"')));
             Assert.Equal("run", ModeAndVersion()[0]);
         }
 
         [Fact]
-        public void Clock_IsWritten_AndLaterEventsCarryIt()
+        public void Clock_IsWrittenWhenConfirmed_AndLaterEventsCarryIt()
         {
             using (var frm = new FrmClockSetting())
             {
                 frm.Show();
-                Assert.True((bool)Call(frm, "writeClock", C_IP, C_PASSWORD, new DateTime(2024, 2, 29, 13, 45, 30)));
+                var clock = new DateTime(2024, 2, 29, 13, 45, 30);
+                Field<DateTimePicker>(frm, "dtpDate").Value = clock;
+                Field<DateTimePicker>(frm, "dtpTime").Value = clock;
+                Field<TextBox>(frm, "txtPassword").Text = C_PASSWORD;
+                Assert.Equal(new[] { ApplicationMessage.ID022304, ApplicationMessage.ID022303 },
+                             WhenShown(() => Click(frm, "btnWrite_Click"), box => box.DialogResult = DialogResult.Yes));
             }
 
             // Leaving setting mode is recorded with the unit's new clock: BCD 24 02 29 13 45.
@@ -311,63 +256,37 @@ namespace SoltaRio.Tests
         }
 
         [Fact]
-        public void Passwords_BothKindsChange_TheNewIsNeeded_TheOldRefused()
+        public void Passwords_BothKindsChange_OnlyWithAMatchingConfirmation_TheOldIsRefused()
         {
             using (var frm = new FrmPasswordChange())
             {
                 frm.Show();
-                Func<int, string, string, bool> change = (kind, current, next) => (bool)Call(frm, "changePassword", C_IP, kind, current, next);
-                Assert.True(change(0, C_PASSWORD, "2222"));
-                Assert.True(change(1, DeviceFixture.OperationPassword, "3333"));
+                Func<string, string, string, string, List<string>> change = (kind, current, next, confirm) =>
+                {
+                    Field<RadioButton>(frm, kind).Checked = true;
+                    Field<TextBox>(frm, "txtPassword").Text = current;
+                    Field<TextBox>(frm, "txtNewPassword").Text = next;
+                    Field<TextBox>(frm, "txtConfirmPassword").Text = confirm;
+                    return WhenShown(() => Click(frm, "btnChange_Click"));
+                };
+                const string setting = "rdoSettingPassword", operation = "rdoOperationPassword";
+                string[] changed = { ApplicationMessage.ID022406 };
+
+                // A confirmation that differs changes nothing: the current password still opens the change.
+                Assert.Equal(new[] { ApplicationMessage.ID022404 }, change(setting, C_PASSWORD, "2222", "2223"));
+                Assert.Equal(changed, change(setting, C_PASSWORD, "2222", "2222"));
+                Assert.Equal(changed, change(operation, DeviceFixture.OperationPassword, "3333", "3333"));
                 try
                 {
-                    var houseCom = new ClsHouseCom(C_IP);
-                    string errorCode = null;
-                    byte[] mode = null;
-                    houseCom.EstablishConnection();
-                    try
-                    {
-                        // Setting mode takes the setting password; the mode read also the operation one.
-                        houseCom.ChangeToSettingMode(C_PASSWORD, ref errorCode);
-                        Assert.Equal("1000", errorCode);
-                        houseCom.ChangeToSettingMode("2222", ref errorCode);
-                        Assert.Equal(string.Empty, errorCode);
-                        houseCom.ReleaseSettingMode("2222", ref errorCode);
-
-                        houseCom.ReadMode(DeviceFixture.OperationPassword, ref errorCode, ref mode);
-                        Assert.Equal("1000", errorCode);
-                        houseCom.ReadMode("3333", ref errorCode, ref mode);
-                        Assert.Equal(string.Empty, errorCode);
-                    }
-                    finally
-                    {
-                        houseCom.CloseConnection();
-                    }
-                    // A change needs the current password of its own kind.
-                    Assert.Contains(string.Format(ApplicationMessage.ID029903, "1000"),
-                                    ShownMessages(() => Assert.False(change(1, DeviceFixture.OperationPassword, "4444"))));
+                    // The old password is refused; the new ones open the changes back.
+                    Assert.Equal(new[] { string.Format(ApplicationMessage.ID029903, "1000") },
+                                 change(operation, DeviceFixture.OperationPassword, "4444", "4444"));
                 }
                 finally
                 {
-                    Assert.True(change(0, "2222", C_PASSWORD));
-                    Assert.True(change(1, "3333", DeviceFixture.OperationPassword));
+                    Assert.Equal(changed, change(setting, "2222", C_PASSWORD, C_PASSWORD));
+                    Assert.Equal(changed, change(operation, "3333", DeviceFixture.OperationPassword, DeviceFixture.OperationPassword));
                 }
-            }
-        }
-
-        [Fact]
-        public void PasswordChange_ConfirmationMustMatch()
-        {
-            using (var frm = new FrmPasswordChange())
-            {
-                frm.Show();
-                Field<TextBox>(frm, "txtPassword").Text = C_PASSWORD;
-                Field<TextBox>(frm, "txtNewPassword").Text = "2222";
-                Field<TextBox>(frm, "txtConfirmPassword").Text = "2223";
-                object[] args = { null, null };
-                Assert.Equal(new[] { ApplicationMessage.ID022404 },
-                             ShownMessages(() => Assert.False((bool)Call(frm, "checkInput", args))));
-                Assert.Equal(string.Empty, args[1]);
             }
         }
 
@@ -375,27 +294,15 @@ namespace SoltaRio.Tests
         public void LoggingUnit_IdIsWritten_AndLoggingCleared()
         {
             using (var frm = new FrmLoggingUnitSetting())
-            using (var pd = new ClsProcessDialog())
             {
                 frm.Show();
-                Assert.Equal(C_IP, Field<Label>(frm, "lblTerminalIP").Text);
+                Assert.Equal(sIP, Field<Label>(frm, "lblTerminalIP").Text);
+                Field<NumericUpDown>(frm, "nudLoggingID").Value = 42;
+                Field<TextBox>(frm, "txtPassword").Text = C_PASSWORD;
                 // Write and Clear are two jobs; each puts the unit back into run mode.
-                foreach (object[] args in new[] { new object[] { null, pd, C_PASSWORD, 42, 0 }, new object[] { null, pd, C_PASSWORD, 0 } })
-                {
-                    var houseCom = new ClsHouseCom(C_IP);
-                    args[0] = houseCom;
-                    houseCom.EstablishConnection();
-                    try
-                    {
-                        Assert.True((bool)Call(frm, args.Length == 5 ? "writeLoggingIDComm" : "clearLoggingComm", args));
-                    }
-                    finally
-                    {
-                        houseCom.CloseConnection();
-                    }
-                    Assert.Equal(ClsHouseCom.C_RUN_MODE, (int)args[args.Length - 1]);
-                    Assert.True(new ClsSwitchMode(frm, houseCom).SwitchRunMode(C_PASSWORD, ClsHouseCom.C_RUN_MODE));
-                }
+                Assert.Equal(new[] { ApplicationMessage.ID022505 }, WhenShown(() => Click(frm, "btnWrite_Click")));
+                Assert.Equal("run", ModeAndVersion()[0]);
+                Assert.Equal(new[] { ApplicationMessage.ID022506 }, WhenShown(() => Click(frm, "btnClear_Click")));
             }
 
             // Both accepted inside setting mode: ... 0003, 3000, 0004 ... 0003, 3002, 0004.
@@ -409,16 +316,16 @@ namespace SoltaRio.Tests
         [Fact]
         public void IPSearch_StopsAtTheFirstUnitThatAnswers()
         {
-            string[] parts = C_IP.Split('.');
+            string[] parts = sIP.Split('.');
             using (var frm = new FrmIPAddressConfirmation())
             {
                 frm.Show();
                 Field<TextBox>(frm, "txtIPAddressL").Text = parts[0];
                 Field<TextBox>(frm, "txtIPAddressM").Text = "00" + parts[1];
                 Field<TextBox>(frm, "txtIPAddressR").Text = parts[2];
-                List<string> messages = ShownMessages(() =>
+                List<string> messages = WhenShown(() =>
                 {
-                    Call(frm, "btnExamine_Click", null, EventArgs.Empty);
+                    Click(frm, "btnExamine_Click");
                     WaitWorker(frm);
                 });
 
@@ -426,7 +333,7 @@ namespace SoltaRio.Tests
                 string[] results = Field<ListBox>(frm, "ltResultsList").Items.Cast<string>().ToArray();
                 int host = int.Parse(parts[3]);
                 Assert.Equal(host, results.Length);
-                Assert.Equal(C_IP + " OK", results.Last());
+                Assert.Equal(sIP + " OK", results.Last());
                 Assert.All(results.Take(host - 1), r => Assert.EndsWith(" NG", r));
                 Assert.True(Field<Button>(frm, "btnExamine").Enabled);
             }
@@ -438,17 +345,13 @@ namespace SoltaRio.Tests
             using (var frm = new FrmIPAddressConfirmation())
             {
                 frm.Show();
-                var left = Field<TextBox>(frm, "txtIPAddressL");
                 var middle = Field<TextBox>(frm, "txtIPAddressM");
-                var right = Field<TextBox>(frm, "txtIPAddressR");
-                left.Text = "198";
-                Assert.Equal(new[] { string.Format(ApplicationMessage.ID022601, 2) },
-                             ShownMessages(() => Call(frm, "btnExamine_Click", null, EventArgs.Empty)));
+                Field<TextBox>(frm, "txtIPAddressL").Text = "198";
+                Assert.Equal(new[] { string.Format(ApplicationMessage.ID022601, 2) }, WhenShown(() => Click(frm, "btnExamine_Click")));
 
                 middle.Text = "051";
-                right.Text = "256";
-                Assert.Equal(new[] { string.Format(ApplicationMessage.ID022602, 3) },
-                             ShownMessages(() => Call(frm, "btnExamine_Click", null, EventArgs.Empty)));
+                Field<TextBox>(frm, "txtIPAddressR").Text = "256";
+                Assert.Equal(new[] { string.Format(ApplicationMessage.ID022602, 3) }, WhenShown(() => Click(frm, "btnExamine_Click")));
                 // The parts are written back as plain numbers; no search started.
                 Assert.Equal("51", middle.Text);
                 Assert.Empty(Field<ListBox>(frm, "ltResultsList").Items);
@@ -461,9 +364,9 @@ namespace SoltaRio.Tests
             using (var frm = new FrmFwVersionConfirm())
             {
                 frm.Show();
-                List<string> messages = ShownMessages(() =>
+                List<string> messages = WhenShown(() =>
                 {
-                    Call(frm, "btnFwversionConfirm_Click", null, EventArgs.Empty);
+                    Click(frm, "btnFwversionConfirm_Click");
                     WaitWorker(frm);
                 });
 
@@ -480,7 +383,7 @@ namespace SoltaRio.Tests
         }
 
         [Fact]
-        public void FirmwareUpdate_ButtonOnlyWithTheFile_ThenUploadsAndShowsTheNewVersion()
+        public void FirmwareUpdate_ButtonOnlyWithTheFile_UploadsANewer_NotTheSame_AnOlderOnlyIfConfirmed()
         {
             using (var menu = new FrmMaintenanceMenu())
             {
@@ -502,22 +405,38 @@ namespace SoltaRio.Tests
                     Assert.Equal("01.02.03", Field<TextBox>(frm, "txtUpdatedVer").Text);
                     Assert.True(Field<Button>(frm, "btnUpdate").Enabled);
                     // The parent is selected first.
-                    Assert.Equal(C_IP, Field<Label>(frm, "lblTerminalIP").Text);
-                    Assert.Equal("01.00.00", (string)Call(frm, "getFWVersion", C_IP));
+                    Assert.Equal(sIP, Field<Label>(frm, "lblTerminalIP").Text);
+                    Click(frm, "btnConfirm_Click");
+                    Assert.Equal("01.00.00", Field<TextBox>(frm, "txtCurrentVer").Text);
+                    // The first part that differs decides; parts compare as numbers.
+                    Assert.True((bool)Call(frm, "compVersion", "01.02.00", "01.01.09", null));
+                    Assert.True((bool)Call(frm, "compVersion", "02.00.00", "01.10.10", null));
 
                     // Three parts go up (2500 bytes), the unit restarts and answers again.
-                    object[] args = { C_IP, C_PASSWORD, "01.02.03", null, null };
-                    Assert.True((bool)Call(frm, "updateFirmware", args));
-                    Assert.Equal("01.00.00", args[3]);
-                    Assert.Equal("01.02.03", args[4]);
+                    Field<TextBox>(frm, "txtPassword").Text = C_PASSWORD;
+                    Assert.Equal(new[] { string.Format(ApplicationMessage.ID022807, "01.00.00", "01.02.03") },
+                                 WhenShown(() => Click(frm, "btnUpdate_Click")));
+                    Assert.Equal("1.2.3", ModeAndVersion()[1]);
+                    // The same version again: nothing to do.
+                    Assert.Equal(new[] { ApplicationMessage.ID022804 }, WhenShown(() => Click(frm, "btnUpdate_Click")));
                 }
-                Assert.Equal("1.2.3", ModeAndVersion()[1]);
+
+                // An older file is asked for, No by default.
+                WriteFirmwareFile(1, 0, 5, 100);
+                using (var frm = new FrmFirmwareUpdate())
+                {
+                    frm.Show();
+                    Field<TextBox>(frm, "txtPassword").Text = C_PASSWORD;
+                    Assert.Equal(new[] { ApplicationMessage.ID022805 }, WhenShown(() => Click(frm, "btnUpdate_Click")));
+                }
+                // The unit was stopped for the check and is left so.
+                Assert.Equal(new[] { "stop", "1.2.3" }, ModeAndVersion());
             }
             finally
             {
-                // Back to the first version for the other tests.
+                // Back to the first version, running, for the other tests.
                 WriteFirmwareFile(1, 0, 0, 100);
-                var houseCom = new ClsHouseCom(C_IP);
+                var houseCom = new ClsHouseCom(sIP);
                 string errorCode = null;
                 houseCom.EstablishConnection();
                 houseCom.ChangeToSettingMode(C_PASSWORD, ref errorCode);
@@ -525,38 +444,7 @@ namespace SoltaRio.Tests
                 houseCom.ChangeMode(ClsHouseCom.C_RUN_MODE, C_PASSWORD, ref errorCode);
                 houseCom.CloseConnection();
             }
-            Assert.Equal("1.0.0", ModeAndVersion()[1]);
-        }
-
-        [Fact]
-        public void FirmwareUpdate_VersionCheck_AsksForAnOlderFile_RefusesTheSame()
-        {
-            WriteFirmwareFile(1, 2, 3, 100);
-            using (var frm = new FrmFirmwareUpdate())
-            using (var pd = new ClsProcessDialog())
-            {
-                frm.Show();
-                Func<string, string, bool> compare = (file, unit) => (bool)Call(frm, "compVersion", file, unit, pd);
-
-                // The first part that differs decides; parts compare as numbers.
-                Assert.Empty(ShownMessages(() => Assert.True(compare("01.02.00", "01.01.09"))));
-                Assert.Empty(ShownMessages(() => Assert.True(compare("02.00.00", "01.10.10"))));
-                // Older: asked (No by default); the same: nothing to do.
-                Assert.Equal(new[] { ApplicationMessage.ID022805 }, ShownMessages(() => Assert.False(compare("01.00.05", "01.02.03"))));
-                Assert.Equal(new[] { ApplicationMessage.ID022804 }, ShownMessages(() => Assert.False(compare("01.02.03", "01.02.03"))));
-
-                // Answering No leaves the unit's firmware as it is.
-                object[] args = { C_IP, C_PASSWORD, "00.09.00", null, null };
-                Assert.Equal(new[] { ApplicationMessage.ID022805 }, ShownMessages(() => Assert.False((bool)Call(frm, "updateFirmware", args))));
-                Assert.Equal("01.00.00", args[4]);
-            }
-            // The unit was stopped for the check and is left so.
-            Assert.Equal(new[] { "stop", "1.0.0" }, ModeAndVersion());
-            var houseCom = new ClsHouseCom(C_IP);
-            string errorCode = null;
-            houseCom.EstablishConnection();
-            houseCom.ChangeMode(ClsHouseCom.C_RUN_MODE, C_PASSWORD, ref errorCode);
-            houseCom.CloseConnection();
+            Assert.Equal(new[] { "run", "1.0.0" }, ModeAndVersion());
         }
 
         [Fact]
@@ -565,7 +453,7 @@ namespace SoltaRio.Tests
             File.WriteAllBytes(ClsConfig.ClsFirmwareFile.FilePath, new byte[] { 0, 0, 0, 1, 0, 0, 1 });
             using (var frm = new FrmFirmwareUpdate())
             {
-                Assert.Equal(new[] { ApplicationMessage.ID022801 }, ShownMessages(() => frm.Show()));
+                Assert.Equal(new[] { ApplicationMessage.ID022801 }, WhenShown(() => frm.Show()));
                 Assert.Equal(string.Empty, Field<TextBox>(frm, "txtUpdatedVer").Text);
                 Assert.False(Field<Button>(frm, "btnUpdate").Enabled);
             }
@@ -577,8 +465,8 @@ namespace SoltaRio.Tests
             using (var frm = new FrmLoggingUnitSetting())
             {
                 frm.Show();
-                List<string> messages = ShownMessages(() => Assert.False((bool)Call(frm, "writeLoggingID", C_IP, "9999", 7)));
-                Assert.Equal(new[] { string.Format(ApplicationMessage.ID029903, "1000") }, messages);
+                Field<TextBox>(frm, "txtPassword").Text = "9999";
+                Assert.Equal(new[] { string.Format(ApplicationMessage.ID029903, "1000") }, WhenShown(() => Click(frm, "btnWrite_Click")));
             }
             byte[] refused = LatestEvents().Last();
             Assert.Equal(1, refused[6]);
@@ -589,13 +477,7 @@ namespace SoltaRio.Tests
         [Fact]
         public void UnreachableUnit_GivesTheCommunicationMessage()
         {
-            using (var frm = new FrmEventLogOutput())
-            {
-                frm.Show();
-                List<string> messages = ShownMessages(() =>
-                    Assert.False((bool)Call(frm, "readEvent", ClsHouseCom.E_EVENTLOG.All, mOutDir, C_UNREACHABLE_IP, C_PASSWORD)));
-                Assert.StartsWith(ApplicationMessage.ID029901 + "\n", Assert.Single(messages));
-            }
+            Assert.StartsWith(ApplicationMessage.ID029901 + "\n", Assert.Single(ExportEventLog(true, C_UNREACHABLE_IP)));
             Assert.Empty(Directory.GetFiles(mOutDir));
         }
 
