@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using SoltaRio.Data;
@@ -11,6 +10,7 @@ using SoltaRio.Stubs;
 using SoltaRio.UI;
 using SoltaRio.Util;
 using Xunit;
+using static SoltaRio.Tests.FormDriver;
 using Application = System.Windows.Forms.Application;
 using Text = SoltaRio.Resource.Application;
 
@@ -41,7 +41,7 @@ namespace SoltaRio.Tests
     [Collection("ClsConfig")]
     public class IOCheckTests : IDisposable, IClassFixture<IOCheckDeviceFixture>
     {
-        private static readonly string C_IP = IOCheckDeviceFixture.IPAddress;
+        private static readonly string sIP = IOCheckDeviceFixture.IPAddress;
         private const int C_CHILD_ADDRESS = 2;
         private readonly string mProjectDir;
         private readonly SynchronizationContext mContext = SynchronizationContext.Current;
@@ -127,24 +127,14 @@ namespace SoltaRio.Tests
             manager.ReadTerminalConfig_All();
         }
 
-        private static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
-        }
-
         /// <summary>
         /// Calls a click handler of a screen with the test thread's context current (Mono puts its
         /// own back whenever a control is made).
         /// </summary>
-        private static void Click(Form form, string handler)
+        private static void ClickPumped(Form form, string handler)
         {
             SynchronizationContext.SetSynchronizationContext(sPump);
-            Call(form, handler, null, EventArgs.Empty);
+            Click(form, handler);
         }
 
         /// <summary>Runs the message loop until done() holds (the monitors poll on pool threads).</summary>
@@ -160,55 +150,9 @@ namespace SoltaRio.Tests
             }
         }
 
-        /// <summary>
-        /// Runs act and closes every message box it shows (Mono's MessageBoxForm); returns their texts.
-        /// </summary>
-        private static List<string> CloseMessageBoxes(Action act)
-        {
-            var texts = new List<string>();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                    {
-                        FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        texts.Add(text == null ? string.Empty : (string)text.GetValue(box));
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                act();
-            }
-            return texts;
-        }
-
-        /// <summary>Runs open, which shows a modal T; onShown gets the dialog, which is then closed.</summary>
-        private static void OnDialog<T>(Action open, Action<T> onShown) where T : Form
-        {
-            bool seen = false;
-            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                    if (dialog != null)
-                    {
-                        timer.Stop();
-                        seen = true;
-                        onShown(dialog);
-                        dialog.Close();
-                    }
-                };
-                timer.Start();
-                open();
-            }
-            Assert.True(seen);
-        }
-
         private static void Write(int unitId, int addr, int value, bool dword = false)
         {
-            var modbusCom = new ClsModbusCom(C_IP);
+            var modbusCom = new ClsModbusCom(sIP);
             string errorCode = string.Empty;
             byte[] response = null;
             modbusCom.EstablishConnection();
@@ -225,7 +169,7 @@ namespace SoltaRio.Tests
 
         private static void ChangeMode(byte mode)
         {
-            var houseCom = new ClsHouseCom(C_IP);
+            var houseCom = new ClsHouseCom(sIP);
             string errorCode = string.Empty;
             houseCom.EstablishConnection();
             try
@@ -252,17 +196,35 @@ namespace SoltaRio.Tests
             {
                 row.Cells[3].Value = null;
             }
-            Click(monitor, "btnMonitoring_Click");
+            ClickPumped(monitor, "btnMonitoring_Click");
             PumpUntil(() => grid.Rows[grid.Rows.Count - 1].Cells[3].Value != null);
-            Click(monitor, "btnMonitoring_Click");
+            ClickPumped(monitor, "btnMonitoring_Click");
             PumpUntil(() => !Field<bool>(monitor, "mMonitoring") && Field<Button>(monitor, "btnMonitoring").Enabled);
             return Column(grid, 3);
+        }
+
+        /// <summary>
+        /// Clicks the Test cell of a grid row and, in the output test dialog it opens, runs fill,
+        /// types the password and clicks Output test; returns the texts of the message boxes that
+        /// click shows. (Mono ticks no timer again inside its own Tick, so the boxes shown from
+        /// inside an answer need a WhenShown of their own.)
+        /// </summary>
+        private static List<string> OutputTest(FrmControlMonitor monitor, int row, string password, Action<Form> fill)
+        {
+            List<string> texts = null;
+            WhenShown(() => Call(monitor, "grdTerminal_CellContentClick", null, new DataGridViewCellEventArgs(4, row)), f =>
+            {
+                fill(f);
+                Field<TextBox>(f, "txtPassword").Text = password;
+                texts = WhenShown(() => Click(f, "btnOutputTest_Click"));
+            });
+            return texts;
         }
 
         [Fact]
         public void MeasuredValueMonitor_ShowsTheChosenUnitAndCircuit_WithMultipliersAndOnOff_UntilStopped()
         {
-            SelectFamily(C_IP);
+            SelectFamily(sIP);
             using (var monitor = new FrmMeasurePointMonitor())
             {
                 monitor.Show();
@@ -278,10 +240,10 @@ namespace SoltaRio.Tests
                     {
                         row.Cells[2].Value = null;
                     }
-                    Click(monitor, "btnMonitoring_Click");
+                    ClickPumped(monitor, "btnMonitoring_Click");
                     Assert.Equal(Text.ID013002, status.Text);
                     PumpUntil(() => !string.IsNullOrEmpty((string)grid.Rows[grid.Rows.Count - 1].Cells[2].Value));
-                    Click(monitor, "btnMonitoring_Click");
+                    ClickPumped(monitor, "btnMonitoring_Click");
                     PumpUntil(() => status.Text == Text.ID013003);
                     return Column(grid, 2);
                 };
@@ -299,7 +261,7 @@ namespace SoltaRio.Tests
         [Fact]
         public void ControlMonitor_ShowsModeRelaysAndAnalogOutputsOfEveryTerminal_UntilStopped()
         {
-            SelectFamily(C_IP);
+            SelectFamily(sIP);
             // Contact test word: DY1-3 mask in the high byte, their states in the low byte.
             Write(ClsModbusData.ParentID_Modbus, 523, 0x0705);
             Write(C_CHILD_ADDRESS, 523, 0x0702);
@@ -328,7 +290,7 @@ namespace SoltaRio.Tests
         [Fact]
         public void OutputTests_OpenedFromTheMonitor_ForceAContactAndAnAnalogValue_SeenByTheMonitor()
         {
-            SelectFamily(C_IP);
+            SelectFamily(sIP);
             Write(C_CHILD_ADDRESS, 523, 0x0700);
             Write(ClsModbusData.ParentID_Modbus, 1078, 0);
             try
@@ -336,26 +298,15 @@ namespace SoltaRio.Tests
                 using (var monitor = new FrmControlMonitor())
                 {
                     monitor.Show();
-                    var cellClick = new Func<int, Action>(row => () => Call(monitor, "grdTerminal_CellContentClick", null, new DataGridViewCellEventArgs(4, row)));
 
-                    // Row 5: the child's DY2.
-                    bool contact = false;
-                    OnDialog<FrmTestContactOutput>(cellClick(5), dialog =>
-                    {
-                        Field<ComboBox>(dialog, "cmbOutputValue").SelectedIndex = 0;   // ON
-                        Field<TextBox>(dialog, "txtPassword").Text = "0000";
-                        contact = (bool)Call(dialog, "contactOutput", C_IP);
-                    });
+                    // Row 5: the child's DY2, set ON.
+                    Assert.Equal(new[] { Text.ID023103 }, OutputTest(monitor, 5, "0000", f => Field<ComboBox>(Assert.IsType<FrmTestContactOutput>(f), "cmbOutputValue").SelectedIndex = 0));
                     // Row 3: the parent's analog output, in mA.
-                    bool analog = false;
-                    OnDialog<FrmTestAnalogOutput>(cellClick(3), dialog =>
+                    Assert.Equal(new[] { Text.ID023206 }, OutputTest(monitor, 3, "0000", f =>
                     {
-                        Assert.Equal(Text.ID013206, Field<Label>(dialog, "lblOutputUnit").Text);
-                        Field<TextBox>(dialog, "txtPassword").Text = "0000";
-                        analog = (bool)Call(dialog, "analogOutput", C_IP, 7.5M);
-                    });
-                    Assert.True(contact);
-                    Assert.True(analog);
+                        Assert.Equal(Text.ID013206, Field<Label>(Assert.IsType<FrmTestAnalogOutput>(f), "lblOutputUnit").Text);
+                        Field<TextBox>(f, "txtOutputValue").Text = "7.5";
+                    }));
 
                     string[] values = MonitorOutputsOnce(monitor);
                     Assert.Equal("7.5mA", values[3]);
@@ -373,48 +324,45 @@ namespace SoltaRio.Tests
         [Fact]
         public void ControlMonitor_RunStop_SwitchesTheUnit_AndShowsTheNewMode()
         {
-            SelectFamily(C_IP);
+            SelectFamily(sIP);
             using (var monitor = new FrmControlMonitor())
             {
                 monitor.Show();
                 var mode = Field<Label>(monitor, "lblControlModeName");
 
-                // What the Change button does once its confirmation is answered Yes.
-                OnDialog<FrmChangeRunStop>(() => Call(monitor, "btnChangeControlMode_Click", null, EventArgs.Empty), dialog =>
+                // Choose in the dialog the monitor opens and answer its question Yes; a poll reads
+                // the unit's mode back.
+                Action<string, string, string> change = (choice, name, shown) =>
                 {
-                    Assert.True((bool)Call(dialog, "changeRunStop", C_IP, "1111", false));
-                });
-                Assert.Equal(Text.ID012928, mode.Text);
-
-                OnDialog<FrmChangeRunStop>(() => Call(monitor, "btnChangeControlMode_Click", null, EventArgs.Empty), dialog =>
-                {
-                    Assert.True((bool)Call(dialog, "changeRunStop", C_IP, "1111", true));
-                });
-                Assert.Equal(Text.ID012927, mode.Text);
-                MonitorOutputsOnce(monitor);
-                Assert.Equal(Text.ID012927, mode.Text);
+                    string question = string.Format(Text.ID022003, name);
+                    List<string> messages = null;
+                    WhenShown(() => Click(monitor, "btnChangeControlMode_Click"), f =>
+                    {
+                        Field<RadioButton>(Assert.IsType<FrmChangeRunStop>(f), choice).Checked = true;
+                        Field<TextBox>(f, "txtPassword").Text = "1111";
+                        messages = WhenShown(() => Click(f, "btnChange_Click"), box => box.DialogResult = MessageText(box) == question ? DialogResult.Yes : DialogResult.OK);
+                    });
+                    Assert.Equal(new[] { question, string.Format(Text.ID022005, name) }, messages);
+                    Assert.Equal(shown, mode.Text);
+                    MonitorOutputsOnce(monitor);
+                    Assert.Equal(shown, mode.Text);
+                };
+                change("rdoStop", Text.ID012014, Text.ID012928);
+                change("rdoRun", Text.ID012013, Text.ID012927);
             }
         }
 
         [Fact]
         public void ContactOutputTest_WrongPassword_IsRefused_AndNothingIsWritten()
         {
-            SelectFamily(C_IP);
+            SelectFamily(sIP);
             Write(ClsModbusData.ParentID_Modbus, 523, 0x0700);
-            using (var dialog = new FrmTestContactOutput { TerminalName = "Control unit", OutputPoint = Text.ID012922, terminalID = 1 })
-            {
-                dialog.Show();
-                Field<TextBox>(dialog, "txtPassword").Text = "9999";
-                bool result = true;
-
-                List<string> messages = CloseMessageBoxes(() => result = (bool)Call(dialog, "contactOutput", C_IP));
-
-                Assert.False(result);
-                Assert.Equal(new[] { string.Format(Text.ID029903, ClsHouseCom.C_ERR_INCORRECT_PASSWORD) }, messages);
-            }
             using (var monitor = new FrmControlMonitor())
             {
                 monitor.Show();
+
+                // Row 0: the parent's DY1, ON preselected.
+                Assert.Equal(new[] { string.Format(Text.ID029903, ClsHouseCom.C_ERR_INCORRECT_PASSWORD) }, OutputTest(monitor, 0, "9999", f => Assert.IsType<FrmTestContactOutput>(f)));
                 Assert.Equal("OFF", MonitorOutputsOnce(monitor)[0]);
             }
         }
@@ -426,7 +374,7 @@ namespace SoltaRio.Tests
             using (var monitor = new FrmMeasurePointMonitor())
             {
                 monitor.Show();
-                List<string> messages = CloseMessageBoxes(() => Click(monitor, "btnMonitoring_Click"));
+                List<string> messages = WhenShown(() => ClickPumped(monitor, "btnMonitoring_Click"));
 
                 Assert.Single(messages);
                 Assert.StartsWith(Text.ID029901, messages[0]);
@@ -436,7 +384,7 @@ namespace SoltaRio.Tests
             using (var monitor = new FrmControlMonitor())
             {
                 monitor.Show();
-                List<string> messages = CloseMessageBoxes(() => Click(monitor, "btnMonitoring_Click"));
+                List<string> messages = WhenShown(() => ClickPumped(monitor, "btnMonitoring_Click"));
 
                 Assert.Single(messages);
                 Assert.StartsWith(Text.ID029901, messages[0]);
@@ -447,18 +395,16 @@ namespace SoltaRio.Tests
         [Fact]
         public void ClosingAMonitorWhileItRuns_IsRefusedWithAWarning_AndAllowedOnceStopped()
         {
-            SelectFamily(C_IP);
+            SelectFamily(sIP);
             using (var monitor = new FrmControlMonitor())
             {
                 monitor.Show();
-                Click(monitor, "btnMonitoring_Click");
+                ClickPumped(monitor, "btnMonitoring_Click");
 
-                List<string> messages = CloseMessageBoxes(monitor.Close);
-
-                Assert.Equal(new[] { Text.ID022902 }, messages);
+                Assert.Equal(new[] { Text.ID022902 }, WhenShown(monitor.Close));
                 Assert.True(monitor.Visible);
 
-                Click(monitor, "btnMonitoring_Click");
+                ClickPumped(monitor, "btnMonitoring_Click");
                 PumpUntil(() => !Field<bool>(monitor, "mMonitoring") && Field<Button>(monitor, "btnMonitoring").Enabled);
                 monitor.Close();
                 Assert.False(monitor.Visible);
