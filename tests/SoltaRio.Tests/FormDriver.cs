@@ -47,7 +47,9 @@ namespace SoltaRio.Tests
         /// Runs act and, from a timer, hands each modal form it opens on this thread (message boxes
         /// too) to answer once; a form still open afterwards is closed, so a question is answered
         /// No unless answer sets DialogResult.Yes. Returns the texts of the message boxes shown. An
-        /// exception raised inside a modal loop, or by answer, is thrown again here.
+        /// exception raised inside a modal loop, or by answer, is thrown again here. Mono ticks no
+        /// timer again inside its own Tick, so the forms that answer opens need a WhenShown of
+        /// their own.
         /// </summary>
         public static List<string> WhenShown(Action act, Action<Form> answer = null)
         {

@@ -206,8 +206,7 @@ namespace SoltaRio.Tests
         /// <summary>
         /// Clicks the Test cell of a grid row and, in the output test dialog it opens, runs fill,
         /// types the password and clicks Output test; returns the texts of the message boxes that
-        /// click shows. (Mono ticks no timer again inside its own Tick, so the boxes shown from
-        /// inside an answer need a WhenShown of their own.)
+        /// click shows.
         /// </summary>
         private static List<string> OutputTest(FrmControlMonitor monitor, int row, string password, Action<Form> fill)
         {
