@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -8,16 +7,17 @@ using SoltaRio.Data;
 using SoltaRio.UI;
 using Xunit;
 using static SoltaRio.Tests.FormDriver;
+using Text = SoltaRio.Resource.Application;
 
 namespace SoltaRio.Tests
 {
     /// <summary>
     /// The control setting jobs (control method, interlock, compressor and schedule) on a family
     /// with two terminals, the parent carrying EMU4-VA2, EMU4-A2 and EMU4-AX4 extension units.
-    /// Screens run through their own handlers on paths that show no message box; where a
-    /// register button ends in a message box, the test stores the data through the classes the
-    /// button calls, in the same order, and the screen shows it again after the family is read
-    /// anew. ClsConfig and ClsProgram are static, hence the shared collection.
+    /// Each job fills its screen as a user does, clicks the screen's own register or delete
+    /// handler and answers the message boxes it shows; what it stored shows again after the
+    /// family is read anew. Data a job only needs to find is written through the data classes.
+    /// ClsConfig and ClsProgram are static, hence the shared collection.
     /// </summary>
     [Collection("ClsConfig")]
     public class ControlSettingTests : IDisposable
@@ -89,21 +89,12 @@ namespace SoltaRio.Tests
             return new ClsMeasureElementData { TerminalOID = 1, UnitIdx = unit, CircuitIdx = circuit, MeasureItemID = item };
         }
 
-        /// <summary>A condition "measured value &gt; fixed value", as FrmExpressionSetting stores it.</summary>
-        private static ClsExpressionData Condition(int id, ClsMeasureElementData point, decimal value)
+        /// <summary>Answers the measuring point picker: the point is selected as on load, then OK.</summary>
+        private static void Pick(Form picker, ClsMeasureElementData point)
         {
-            var data = new ClsExpressionData { ID = id, ExpressionType = ClsExpressionData.E_EXPRESSION_TYPE.Condition };
-            data.Element1.ElementType = ClsExpressionElementData.E_ELEMENT_TYPE.Measure;
-            data.Element1.MeasureElement = point;
-            data.Operator = ClsExpressionData.E_EXPRESSION_OPERATOR.Gt;
-            data.Element2.ElementType = ClsExpressionElementData.E_ELEMENT_TYPE.Float;
-            data.Element2.FloatElement = value;
-            return data;
-        }
-
-        private static ClsControlTimeData Time(string time, int state)
-        {
-            return new ClsControlTimeData { Time = time, State = state };
+            ((FrmMeasurePointSelection)picker).MeasureElement = point;
+            Call(picker, "SetSelection");
+            Click(picker, "btnOK_Click");
         }
 
         private static string Cell(Control combo24, string name)
@@ -143,56 +134,52 @@ namespace SoltaRio.Tests
         }
 
         [Fact]
-        public void Interlock_Condition_FixedValueIsRoundedAndKept()
+        public void Interlock_ContactOutput_IsRegisteredAndShownAgain()
         {
-            ClsExpressionData expression = Condition(2, Point(UnitIdxEnum.ExtensionUnit1, CircuitIdxEnum.A, 3), 5.5m);
-            using (var frm = new FrmExpressionSetting(expression))
+            using (var frm = new FrmILControlSetting())
             {
+                // DY1 of the parent is selected on load.
                 frm.Show();
-                Assert.Equal("VA2 meter(A)_Active power[kW]", Field<TextBox>(frm, "txtMeasurePoint1").Text);
-                Assert.Equal("5.5", Field<ClsNumericLimitTextBox>(frm, "txtFixedValue").Text);
+                Field<TextBox>(frm, "txtOutputName").Text = "Fan";
+                Field<ClsNumericUpDown>(frm, "nudDelay").Value = 10;
+                Field<ClsNumericUpDown>(frm, "nudDelayOFF").Value = 20;
+                Field<RadioButton>(frm, "rdoLogical_And").Checked = true;
 
-                Field<ClsNumericLimitTextBox>(frm, "txtFixedValue").Text = "2.50";
-                Call(frm, "btnOK_Click", null, EventArgs.Empty);
-
-                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                // A row's set button opens FrmExpressionSetting, whose picker gives the point;
+                // the fixed value is rounded.
+                var points = new[] { Point(UnitIdxEnum.ExtensionUnit1, (CircuitIdxEnum)1, 3), Point(UnitIdxEnum.ExtensionUnit2, CircuitIdxEnum.A, 1) };
+                var values = new[] { "2.50", "12" };
+                for (int row = 0; row < 2; row++)
+                {
+                    WhenShown(() => Call(frm, "grdExpression_CellContentClick", null, new DataGridViewCellEventArgs(2, row)), condition =>
+                    {
+                        // Mono fires no timer tick while a tick runs, so what the condition
+                        // opens is answered by a WhenShown of its own.
+                        WhenShown(() => Click(condition, "btnMeasurePoint1_Click"), f => Pick(f, points[row]));
+                        Field<ClsNumericLimitTextBox>(condition, "txtFixedValue").Text = values[row];
+                        WhenShown(() => Click(condition, "btnOK_Click"));
+                    });
+                }
+                Assert.Equal(new[] { Text.ID020929 }, WhenShown(() => Click(frm, "btnRegister_Click")));
             }
-            Assert.Equal(2.5m, expression.Element2.FloatElement);
-            Assert.Equal(ClsExpressionData.E_EXPRESSION_OPERATOR.Gt, expression.Operator);
-            Assert.Equal(3, expression.Element1.MeasureElement.MeasureItemID);
-        }
-
-        [Fact]
-        public void Interlock_ContactOutput_IsSavedAndShownAgain()
-        {
-            // What the register button stores: the AND/OR entry first as ID 1, the conditions
-            // after it, then the ControlConfig.xml write.
-            var output = new ClsContactOutputData { OutputID = 1, Name = "Fan", Delay = 10, Delay_OFF = 20 };
-            output.ExpressionList.Add(new ClsExpressionData
-            {
-                ID = 1,
-                ExpressionType = ClsExpressionData.E_EXPRESSION_TYPE.LogicalOperator,
-                LogicalOperator = ClsExpressionData.E_LOGICAL_OPERATOR.And
-            });
-            output.ExpressionList.Add(Condition(2, Point(UnitIdxEnum.ExtensionUnit1, (CircuitIdxEnum)1, 3), 5.5m));
-            output.ExpressionList.Add(Condition(3, Point(UnitIdxEnum.ExtensionUnit2, CircuitIdxEnum.A, 1), 12m));
-            Config.UpdateContactOutput(1, output);
-            ClsProgram.gFmlManager.WriteContactOutputConfig();
 
             Reopen();
             using (var frm = new FrmILControlSetting())
             {
                 frm.Show();
-                Call(frm, "grdOutput_SelectionChanged", 1, 1);
-
                 Assert.Equal("Fan", Field<TextBox>(frm, "txtOutputName").Text);
                 Assert.Equal(10m, Field<ClsNumericUpDown>(frm, "nudDelay").Value);
                 Assert.Equal(20m, Field<ClsNumericUpDown>(frm, "nudDelayOFF").Value);
                 Assert.True(Field<RadioButton>(frm, "rdoLogical_And").Checked);
                 var grid = Field<DataGridView>(frm, "grdExpression");
-                Assert.StartsWith("VA2 meter(B)_Active power[kW]", (string)grid.Rows[0].Cells[1].Value);
-                Assert.StartsWith("A2 meter(A)_Current[A]", (string)grid.Rows[1].Cells[1].Value);
-                Assert.True((bool)Call(frm, "checkInputData"));
+                Assert.Equal("VA2 meter(B)_Active power[kW] ＞ 2.5", (string)grid.Rows[0].Cells[1].Value);
+                Assert.Equal("A2 meter(A)_Current[A] ＞ 12", (string)grid.Rows[1].Cells[1].Value);
+
+                // The condition opens again on what it holds.
+                string shown = null;
+                WhenShown(() => Call(frm, "grdExpression_CellContentClick", null, new DataGridViewCellEventArgs(2, 0)),
+                          f => shown = Field<TextBox>(f, "txtMeasurePoint1").Text + " " + Field<ClsNumericLimitTextBox>(f, "txtFixedValue").Text);
+                Assert.Equal("VA2 meter(B)_Active power[kW] 2.5", shown);
             }
         }
 
@@ -207,17 +194,16 @@ namespace SoltaRio.Tests
                 frm.Show();
                 var grid = Field<ClsOutputGrid>(frm, "grdOutput");
                 grid.CurrentCell = grid.Rows[0].Cells[0];
-                Call(grid, "menuCopy_Click", null, EventArgs.Empty);
+                Click(grid, "menuCopy_Click");
                 grid.CurrentCell = grid.Rows[1].Cells[1];
-                Call(grid, "menuPaste_Click", null, EventArgs.Empty);
+                Click(grid, "menuPaste_Click");
 
-                ClsContactOutputData pasted = Reopen().FindContactOutput(2, 2);
+                ClsContactOutputData pasted = new ClsContactOutputConfigFile().Read(ClsProgram.gFmlManager.ContactOutputConfigPath).FindContactOutput(2, 2);
                 Assert.Equal("Fan", pasted.Name);
                 Assert.Equal(5, pasted.Delay);
 
-                // What Delete does once confirmed.
-                Config.DeleteContactOutput(2, 2);
-                ClsProgram.gFmlManager.WriteContactOutputConfig();
+                Assert.Equal(new[] { Text.ID020901 },
+                             WhenShown(() => Click(frm, "btnDelete_Click"), box => box.DialogResult = DialogResult.Yes));
             }
             ClsContactOutputConfig stored = Reopen();
             Assert.Null(stored.FindContactOutput(2, 2));
@@ -225,42 +211,35 @@ namespace SoltaRio.Tests
         }
 
         [Fact]
-        public void Interlock_AnalogOutput_IsCheckedSavedAndShownAgain()
+        public void Interlock_AnalogOutput_IsRegisteredAndShownAgain()
         {
             using (var frm = new FrmILControlSetting())
             {
                 frm.Show();
-                Call(frm, "grdOutput_SelectionChanged", 1, ClsOutputGrid.C_ANALOG_COLUMN);
+                var grid = Field<ClsOutputGrid>(frm, "grdOutput");
+                grid.CurrentCell = grid.Rows[0].Cells[ClsOutputGrid.C_ANALOG_COLUMN - 1];
                 Assert.True(Field<Panel>(frm, "pnlAnalog").Visible);
 
-                // The measuring point the picker would hand back.
-                Field<ClsAnalogOutputData>(frm, "mAnalogOutput").MeasureElement = Point(UnitIdxEnum.ExtensionUnit2, CircuitIdxEnum.A, 1);
+                WhenShown(() => Click(frm, "btnMeasureItem_Click"), f => Pick(f, Point(UnitIdxEnum.ExtensionUnit2, CircuitIdxEnum.A, 1)));
                 Field<TextBox>(frm, "txtOutputName").Text = "Valve";
+                Field<ComboBox>(frm, "cmbOutputRange").SelectedIndex = 1;
+                Field<RadioButton>(frm, "rdoAnalogOutput_Inv").Checked = true;
+                Field<ComboBox>(frm, "cmbScaleUnit").Text = "kPa";
                 Field<ClsNumericLimitTextBox>(frm, "txtScaleMax").Text = "100";
                 Field<ClsNumericLimitTextBox>(frm, "txtScaleMin").Text = "0";
                 Field<ClsNumericLimitTextBox>(frm, "txtOutputMax").Text = "90.50";
                 Field<ClsNumericLimitTextBox>(frm, "txtOutputMin").Text = "10";
                 Field<ClsNumericLimitTextBox>(frm, "txtInputMax").Text = "50";
                 Field<ClsNumericLimitTextBox>(frm, "txtInputMin").Text = "0";
-                Assert.True((bool)Call(frm, "checkInputData"));
-                Assert.Equal("90.5", Field<ClsNumericLimitTextBox>(frm, "txtOutputMax").Text);
+                Assert.Equal(new[] { Text.ID020929 }, WhenShown(() => Click(frm, "btnRegister_Click")));
             }
-
-            var analog = new ClsAnalogOutputData
-            {
-                Name = "Valve", OutputRange = 1, Condition = 1, Outputscale_Unit = "kPa",
-                Outputscale_Upper = "100", Outputscale_Lower = "0", Output_Max = "90.5", Output_Min = "10",
-                Input_Max = "50", Input_Min = "0", MeasureType = 1,
-                MeasureElement = Point(UnitIdxEnum.ExtensionUnit2, CircuitIdxEnum.A, 1)
-            };
-            Config.UpdateAnalogOutput(1, analog);
-            ClsProgram.gFmlManager.WriteContactOutputConfig();
 
             Reopen();
             using (var frm = new FrmILControlSetting())
             {
                 frm.Show();
-                Call(frm, "grdOutput_SelectionChanged", 1, ClsOutputGrid.C_ANALOG_COLUMN);
+                var grid = Field<ClsOutputGrid>(frm, "grdOutput");
+                grid.CurrentCell = grid.Rows[0].Cells[ClsOutputGrid.C_ANALOG_COLUMN - 1];
                 Assert.Equal("Valve", Field<TextBox>(frm, "txtOutputName").Text);
                 Assert.Equal(1, Field<ComboBox>(frm, "cmbOutputRange").SelectedIndex);
                 Assert.Equal("5V", Field<Label>(frm, "lblOutputRangeMax").Text);
@@ -268,74 +247,78 @@ namespace SoltaRio.Tests
                 Assert.Equal("A", Field<TextBox>(frm, "txtInputUnit").Text);
                 Assert.True(Field<RadioButton>(frm, "rdoAnalogOutput_Inv").Checked);
                 Assert.Equal("kPa", Field<ComboBox>(frm, "cmbScaleUnit").Text);
+                // The limits are stored as the register check normalised them.
                 Assert.Equal("90.5", Field<ClsNumericLimitTextBox>(frm, "txtOutputMax").Text);
             }
         }
 
         [Fact]
-        public void Compressor_Settings_AreAppliedSavedAndShownAgain()
+        public void Compressor_Settings_AreRegisteredAndShownAgain()
         {
             ClsProgram.gFmlManager.clearContactOutputConfig(ControlTypeEnum.Compressor);
+            var limits = new[] { "txtUpperLimit1", "txtUpperLimit2", "txtLowerLimit2", "txtLowerLimit1" };
+            var values = new[] { "90", "80", "40", "30" };
             using (var frm = new FrmC_CompressorSetting())
             {
                 frm.Show();
                 var grid = Field<DataGridView>(frm, "dgvCompressor");
-                // Two terminals give two compressor rows.
+                // The picker offers the AX4's analog inputs, the first one selected.
+                WhenShown(() => Click(frm, "btnSetPressureItem_Click"), f => Click(f, "btnOK_Click"));
+                Field<ComboBox>(frm, "cboDelayTime").Text = "30";
+                Field<ComboBox>(frm, "cboOperationTime").Text = "18";
+                Field<ComboBox>(frm, "cmbUnit").SelectedIndex = 1;
+                for (int i = 0; i < 4; i++)
+                {
+                    Field<ClsNumericLimitTextBox>(frm, limits[i]).Text = values[i];
+                }
+                // Two terminals give two compressor rows; each is named, given its terminal and
+                // applied.
                 Assert.Equal(2, grid.RowCount);
-                grid.CurrentCell = grid.Rows[1].Cells[1];
-                Field<TextBox>(frm, "txtCompressorName").Text = "Comp B";
-                Field<ComboBox>(frm, "cboTerminalLoad").SelectedIndex = 1;
-                Call(frm, "btnApply_Click", null, EventArgs.Empty);
-
-                Assert.Equal("Comp B", grid.Rows[1].Cells[1].Value);
-                Assert.Equal("2", grid.Rows[1].Cells[3].Value.ToString());
-                Assert.Equal(new[] { "1", "2", "3" }, new[] { 4, 5, 6 }.Select(i => grid.Rows[1].Cells[i].Value.ToString()));
+                Assert.Equal(new[] { Text.ID021426 }, WhenShown(() =>
+                {
+                    for (int row = 0; row < 2; row++)
+                    {
+                        grid.CurrentCell = grid.Rows[row].Cells[1];
+                        Field<TextBox>(frm, "txtCompressorName").Text = "Comp " + (char)('A' + row);
+                        Field<ComboBox>(frm, "cboTerminalLoad").SelectedIndex = row;
+                        Click(frm, "btnApply_Click");
+                    }
+                    Click(frm, "btnRegister_Click");
+                }));
             }
-
-            // What the register button stores.
-            var comp = new ClsCompNumberData { No = 1, Name = "Comp A" };
-            comp.ContactAllocation.Priority = 1;
-            comp.ContactAllocation.LoadUnload.ContactOutputData.OID = 1;
-            comp.ContactAllocation.LoadUnload.ContactOutputData.OutputID = 1;
-            comp.ContactAllocation.Start.ContactOutputData.OID = 1;
-            comp.ContactAllocation.Start.ContactOutputData.OutputID = 2;
-            comp.ContactAllocation.Stop.ContactOutputData.OID = 1;
-            comp.ContactAllocation.Stop.ContactOutputData.OutputID = 3;
-            Config.UpdateCompNumberData(new List<ClsCompNumberData> { comp });
-            var compData = new ClsCompData
-            {
-                StartupDelayTime = 30, AdjustOperatingTime = 18, PressUnit = 1,
-                PressUpperLimit2 = 90, PressUpperLimit1 = 80, PressLowerLimit1 = 40, PressLowerLimit2 = 30
-            };
-            compData.PressMeasureElentItem.MeasureElement = Point(UnitIdxEnum.ExtensionUnit3, CircuitIdxEnum.Single, 21);
-            Config.UpdateCompData(compData);
-            ClsProgram.gFmlManager.WriteContactOutputConfig();
 
             Reopen();
             using (var frm = new FrmC_CompressorSetting())
             {
                 frm.Show();
                 var grid = Field<DataGridView>(frm, "dgvCompressor");
-                Assert.Equal("Comp A", grid.Rows[0].Cells[1].Value);
-                Assert.Null(grid.Rows[1].Cells[1].Value);
+                Assert.Equal(new[] { "Comp A", "Comp B" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
+                // Terminal 2, load/unload DY1, start DY2, stop DY3.
+                Assert.Equal(new[] { "2", "1", "2", "3" }, new[] { 3, 4, 5, 6 }.Select(i => grid.Rows[1].Cells[i].Value.ToString()));
                 Assert.Equal("30", Field<ComboBox>(frm, "cboDelayTime").Text);
                 Assert.Equal("18", Field<ComboBox>(frm, "cboOperationTime").Text);
                 Assert.Equal("MPa", Field<ComboBox>(frm, "cmbUnit").Text);
                 Assert.Equal("AX4 pressure_Analog input 1", Field<TextBox>(frm, "txtPressureItem").Text);
-                Assert.Equal(new[] { "90", "80", "40", "30" },
-                             new[] { "txtUpperLimit1", "txtUpperLimit2", "txtLowerLimit2", "txtLowerLimit1" }
-                                 .Select(n => Field<ClsNumericLimitTextBox>(frm, n).Text));
+                Assert.Equal(values, limits.Select(n => Field<ClsNumericLimitTextBox>(frm, n).Text));
             }
         }
 
         [Fact]
-        public void Compressor_DailyPattern_IsSavedAndShownAgain()
+        public void Compressor_DailyPattern_IsRegisteredAndShownAgain()
         {
             ClsProgram.gFmlManager.clearContactOutputConfig(ControlTypeEnum.Compressor);
-            var pattern = new ClsDailyPatternData { No = 1, Name = "Weekday" };
-            pattern.ControlTimeList = new List<ClsControlTimeData> { Time("0:00", 0), Time("8:00", 1), Time("18:00", 0) };
-            Config.UpdateDailyPatternData(pattern);
-            ClsProgram.gFmlManager.WriteContactOutputConfig();
+            using (var frm = new FrmC_DailyPatternSetting())
+            {
+                frm.Show();
+                var rows = Field<Combo24>(frm, "cbo24_DY");
+                Field<TextBox>(frm, "txtDailyPatternName").Text = "Weekday";
+                // Row 1 starts as Stop at 0:00; the rows are stored in time order.
+                rows.Controls["dtpTime02"].Text = "18:00";
+                rows.Controls["cboState02"].Text = "Stop";
+                rows.Controls["dtpTime03"].Text = "8:00";
+                rows.Controls["cboState03"].Text = "Run";
+                Assert.Equal(new[] { Text.ID021426 }, WhenShown(() => Click(frm, "btnRegister_Click")));
+            }
 
             Reopen();
             using (var frm = new FrmC_DailyPatternSetting())
@@ -345,75 +328,83 @@ namespace SoltaRio.Tests
                 Assert.Equal("Weekday", Field<TextBox>(frm, "txtDailyPatternName").Text);
                 Assert.Equal(new[] { "0:00", "8:00", "18:00", "0:00" },
                              new[] { 1, 2, 3, 4 }.Select(i => Cell(rows, $"dtpTime{i:D2}")));
-                // State 1 shows as Run and state 0 as Stop.
                 Assert.Equal(new[] { "Stop", "Run", "Stop", "" },
                              new[] { 1, 2, 3, 4 }.Select(i => Cell(rows, $"cboState{i:D2}")));
                 Assert.True(Field<Button>(frm, "btnDelete").Enabled);
-                Assert.True((bool)Call(frm, "ChkInput"));
             }
         }
 
         [Fact]
-        public void Schedule_DailyPatternPerOutput_IsSavedShownAgainAndCopied()
+        public void Schedule_DailyPatternPerOutput_IsRegisteredCopiedAndShownAgain()
         {
             ClsProgram.gFmlManager.clearContactOutputConfig(ControlTypeEnum.Schedule);
-            var terminal = new ClsDailyPatternTerminalData { OID = 1 };
-            foreach (int id in new[] { 1, 2, 3 })
+            using (var frm = new FrmSC_DailyPatternSetting())
             {
-                var output = new ClsContactOutput { OutputID = id, Name = "DY" + id };
-                output.ControlTimeList.Add(Time("0:00", 0));
-                if (id == 1)
+                // Terminal 1 is selected on load, each output OFF at 0:00.
+                frm.Show();
+                var dy1 = Field<Combo24>(frm, "cbo24_DY1");
+                Field<TextBox>(frm, "txtDailyPatternName").Text = "Weekday";
+                foreach (int i in new[] { 1, 2, 3 })
                 {
-                    output.ControlTimeList.Add(Time("7:00", 1));
-                    output.ControlTimeList.Add(Time("19:00", 0));
+                    Field<TextBox>(frm, "txtOutputName" + i).Text = "DY" + i;
                 }
-                terminal.ContactOutputList.Add(output);
+                dy1.Controls["dtpTime02"].Text = "19:00";
+                dy1.Controls["cboState02"].Text = "OFF";
+                dy1.Controls["dtpTime03"].Text = "7:00";
+                dy1.Controls["cboState03"].Text = "ON";
+                Assert.Equal(new[] { Text.ID021511 }, WhenShown(() => Click(frm, "btnRegister_Click")));
+
+                // Copy terminal 1's stored DY1 times to DY3.
+                var dy3 = Field<Combo24>(frm, "cbo24_DY3");
+                Field<ComboBox>(frm, "cmbDYTo").SelectedIndex = 2;
+                Assert.Empty(WhenShown(() => Click(frm, "btnCopy_Click")));
+                Assert.Equal(new[] { "0:00", "7:00", "19:00" }, new[] { 1, 2, 3 }.Select(i => Cell(dy3, $"dtpTime{i:D2}")));
+                Assert.Equal("ON", Cell(dy3, "cboState02"));
             }
-            var pattern = new ClsDailyPatternData { No = 1, Name = "Weekday" };
-            pattern.TerminalList = new List<ClsDailyPatternTerminalData> { terminal };
-            Config.UpdateDailyPatternData(pattern);
-            ClsProgram.gFmlManager.WriteContactOutputConfig();
 
             Reopen();
             using (var frm = new FrmSC_DailyPatternSetting())
             {
                 frm.Show();
                 var dy1 = Field<Combo24>(frm, "cbo24_DY1");
-                var dy3 = Field<Combo24>(frm, "cbo24_DY3");
                 Assert.Equal("Weekday", Field<TextBox>(frm, "txtDailyPatternName").Text);
-                Assert.Equal("DY1", Field<TextBox>(frm, "txtOutputName1").Text);
+                Assert.Equal(new[] { "DY1", "DY2", "DY3" }, new[] { 1, 2, 3 }.Select(i => Field<TextBox>(frm, "txtOutputName" + i).Text));
                 Assert.Equal(new[] { "OFF", "ON", "OFF" }, new[] { 1, 2, 3 }.Select(i => Cell(dy1, $"cboState{i:D2}")));
                 Assert.Equal("19:00", Cell(dy1, "dtpTime03"));
-                Assert.True((bool)Call(frm, "ChkInput"));
-
-                // Copy terminal 1's DY1 times to DY3.
-                Field<ComboBox>(frm, "cmbDYTo").SelectedIndex = 2;
-                Call(frm, "btnCopy_Click", null, EventArgs.Empty);
-                Assert.Equal(new[] { "0:00", "7:00", "19:00" }, new[] { 1, 2, 3 }.Select(i => Cell(dy3, $"dtpTime{i:D2}")));
-                Assert.Equal("ON", Cell(dy3, "cboState02"));
             }
         }
 
         [Fact]
-        public void Calendar_StartMonthWeeklyPatternAndExceptionDays_AreShownAgain()
+        public void Calendar_StartMonthWeeklyPatternAndExceptionDays_AreRegisteredAndShownAgain()
         {
-            using (var frm = new FrmSelectStartDate())
-            {
-                frm.StartDate = new DateTime(2026, 12, 1);
-                frm.Language = ClsConfig.Language;
-                frm.Show();
-                Field<DateTimePicker>(frm, "dtpStartDate").Value = new DateTime(2027, 1, 1);
-                Call(frm, "btnOK_Click", null, EventArgs.Empty);
-                Assert.Equal(new DateTime(2027, 1, 1), frm.StartDate.Date);
-            }
-
             ClsProgram.gFmlManager.clearContactOutputConfig(ControlTypeEnum.Schedule);
-            var pattern = new ClsDailyPatternData { No = 1, Name = "Weekday" };
-            Config.UpdateDailyPatternData(pattern);
-            var calendar = new ClsCalendarData { StartDate = "1/2027", WeeklyPattern = new ClsWeeklyPattern { Mon = 1, Fri = 1 } };
-            calendar.ExDayPatternList.Add(new ClsExDayPatternData { Day = "1/6/2027", DailyPatternNo = 1 });
-            Config.UpdateCalendarData(calendar);
-            ClsProgram.gFmlManager.WriteContactOutputConfig();
+            Config.UpdateDailyPatternData(new ClsDailyPatternData { No = 1, Name = "Weekday" });
+            using (var frm = new FrmSC_C_Calendar())
+            {
+                frm.Show();
+                WhenShown(() => Click(frm, "btnChangeStartYM_Click"), f =>
+                {
+                    Field<DateTimePicker>(f, "dtpStartDate").Value = new DateTime(2027, 1, 1);
+                    Click(f, "btnOK_Click");
+                });
+                // Monday and Friday take the pattern from the cell's menu.
+                var week = Field<WeeklyPatternGrid>(frm, "grdWeeklyPattern");
+                foreach (int day in new[] { 1, 5 })
+                {
+                    week.grdCalendar.CurrentCell = week.grdCalendar.Rows[0].Cells[day];
+                    Field<ContextMenuStrip>(week, "menuPattern").Items[0].PerformClick();
+                }
+                // Exception days are listed in date order.
+                Assert.Equal(new[] { Text.ID021426 }, WhenShown(() =>
+                {
+                    foreach (int day in new[] { 5, 2 })
+                    {
+                        Field<ComboBox>(frm, "cmbDate").SelectedIndex = day;
+                        Click(frm, "btnAdd_Click");
+                    }
+                    Click(frm, "btnRegister_Click");
+                }));
+            }
 
             Reopen();
             using (var frm = new FrmSC_C_Calendar())
@@ -423,14 +414,8 @@ namespace SoltaRio.Tests
                 DataGridViewRow week = Field<WeeklyPatternGrid>(frm, "grdWeeklyPattern").grdCalendar.Rows[0];
                 Assert.Equal(new[] { "", "Weekday", "", "", "", "Weekday", "" },
                              week.Cells.Cast<DataGridViewCell>().Select(c => (string)c.Value));
-                var exceptions = Field<DataGridView>(frm, "grdExceptionDateList");
-                Assert.Equal("1/6/2027, Wed", exceptions.Rows[0].Cells[0].Value);
-
-                // Another exception day is added in date order.
-                Field<ComboBox>(frm, "cmbDate").SelectedIndex = 2;
-                Call(frm, "btnAdd_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "1/3/2027, Sun", "1/6/2027, Wed" },
-                             exceptions.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
+                             Field<DataGridView>(frm, "grdExceptionDateList").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
             }
         }
 
@@ -439,25 +424,15 @@ namespace SoltaRio.Tests
         #region Rules
 
         [Fact]
-        public void MeasurePointSelection_MultiCircuitUnit_StartsOnCircuitA_AndGivesBackTheChosenCircuit()
+        public void MeasurePointSelection_MultiCircuitUnit_StartsOnCircuitA()
         {
             using (var frm = new FrmMeasurePointSelection())
             {
                 frm.Show();
-                Call(frm, "btnOK_Click", null, EventArgs.Empty);
+                Click(frm, "btnOK_Click");
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
                 Assert.Equal(UnitIdxEnum.ExtensionUnit1, frm.MeasureElement.UnitIdx);
                 Assert.Equal(CircuitIdxEnum.A, frm.MeasureElement.CircuitIdx);
-            }
-
-            using (var frm = new FrmMeasurePointSelection())
-            {
-                frm.MeasureElement = Point(UnitIdxEnum.ExtensionUnit2, (CircuitIdxEnum)1, 3);
-                frm.Show();
-                Call(frm, "btnOK_Click", null, EventArgs.Empty);
-                Assert.Equal(UnitIdxEnum.ExtensionUnit2, frm.MeasureElement.UnitIdx);
-                Assert.Equal((CircuitIdxEnum)1, frm.MeasureElement.CircuitIdx);
-                Assert.Equal(3, frm.MeasureElement.MeasureItemID);
             }
         }
 
