@@ -37,6 +37,16 @@ namespace SoltaRio.Tests
             Call(target, handler, null, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Types the password into the screen's password box and clicks the handler, as WhenShown
+        /// runs it; gives the texts of the message boxes shown.
+        /// </summary>
+        public static List<string> ClickWithPassword(Form form, string password, string handler, Action<Form> answer = null)
+        {
+            Field<TextBox>(form, "txtPassword").Text = password;
+            return WhenShown(() => Click(form, handler), answer);
+        }
+
         /// <summary>The text of a message box (Mono shows one as a MessageBoxForm), else null.</summary>
         public static string MessageText(Form form)
         {

@@ -244,9 +244,8 @@ namespace SoltaRio.Tests
                 var clock = new DateTime(2024, 2, 29, 13, 45, 30);
                 Field<DateTimePicker>(frm, "dtpDate").Value = clock;
                 Field<DateTimePicker>(frm, "dtpTime").Value = clock;
-                Field<TextBox>(frm, "txtPassword").Text = C_PASSWORD;
                 Assert.Equal(new[] { ApplicationMessage.ID022304, ApplicationMessage.ID022303 },
-                             WhenShown(() => Click(frm, "btnWrite_Click"), box => box.DialogResult = DialogResult.Yes));
+                             ClickWithPassword(frm, C_PASSWORD, "btnWrite_Click", box => box.DialogResult = DialogResult.Yes));
             }
 
             // Leaving setting mode is recorded with the unit's new clock: BCD 24 02 29 13 45.
@@ -298,9 +297,8 @@ namespace SoltaRio.Tests
                 frm.Show();
                 Assert.Equal(sIP, Field<Label>(frm, "lblTerminalIP").Text);
                 Field<NumericUpDown>(frm, "nudLoggingID").Value = 42;
-                Field<TextBox>(frm, "txtPassword").Text = C_PASSWORD;
                 // Write and Clear are two jobs; each puts the unit back into run mode.
-                Assert.Equal(new[] { ApplicationMessage.ID022505 }, WhenShown(() => Click(frm, "btnWrite_Click")));
+                Assert.Equal(new[] { ApplicationMessage.ID022505 }, ClickWithPassword(frm, C_PASSWORD, "btnWrite_Click"));
                 Assert.Equal("run", ModeAndVersion()[0]);
                 Assert.Equal(new[] { ApplicationMessage.ID022506 }, WhenShown(() => Click(frm, "btnClear_Click")));
             }
@@ -413,9 +411,8 @@ namespace SoltaRio.Tests
                     Assert.True((bool)Call(frm, "compVersion", "02.00.00", "01.10.10", null));
 
                     // Three parts go up (2500 bytes), the unit restarts and answers again.
-                    Field<TextBox>(frm, "txtPassword").Text = C_PASSWORD;
                     Assert.Equal(new[] { string.Format(ApplicationMessage.ID022807, "01.00.00", "01.02.03") },
-                                 WhenShown(() => Click(frm, "btnUpdate_Click")));
+                                 ClickWithPassword(frm, C_PASSWORD, "btnUpdate_Click"));
                     Assert.Equal("1.2.3", ModeAndVersion()[1]);
                     // The same version again: nothing to do.
                     Assert.Equal(new[] { ApplicationMessage.ID022804 }, WhenShown(() => Click(frm, "btnUpdate_Click")));
@@ -426,8 +423,7 @@ namespace SoltaRio.Tests
                 using (var frm = new FrmFirmwareUpdate())
                 {
                     frm.Show();
-                    Field<TextBox>(frm, "txtPassword").Text = C_PASSWORD;
-                    Assert.Equal(new[] { ApplicationMessage.ID022805 }, WhenShown(() => Click(frm, "btnUpdate_Click")));
+                    Assert.Equal(new[] { ApplicationMessage.ID022805 }, ClickWithPassword(frm, C_PASSWORD, "btnUpdate_Click"));
                 }
                 // The unit was stopped for the check and is left so.
                 Assert.Equal(new[] { "stop", "1.2.3" }, ModeAndVersion());
@@ -465,8 +461,7 @@ namespace SoltaRio.Tests
             using (var frm = new FrmLoggingUnitSetting())
             {
                 frm.Show();
-                Field<TextBox>(frm, "txtPassword").Text = "9999";
-                Assert.Equal(new[] { string.Format(ApplicationMessage.ID029903, "1000") }, WhenShown(() => Click(frm, "btnWrite_Click")));
+                Assert.Equal(new[] { string.Format(ApplicationMessage.ID029903, "1000") }, ClickWithPassword(frm, "9999", "btnWrite_Click"));
             }
             byte[] refused = LatestEvents().Last();
             Assert.Equal(1, refused[6]);

@@ -66,16 +66,6 @@ namespace SoltaRio.Tests
             Directory.Delete(mProjectDir, true);
         }
 
-        /// <summary>
-        /// Types the password into the screen and clicks the handler; gives the texts of the
-        /// message boxes shown.
-        /// </summary>
-        private static List<string> ClickWithPassword(Form frm, string password, string handler)
-        {
-            Field<TextBox>(frm, "txtPassword").Text = password;
-            return WhenShown(() => Click(frm, handler));
-        }
-
         /// <summary>Selects a family and reads its files, as the family list does.</summary>
         private static void SelectFamily(string name)
         {
