@@ -2,6 +2,7 @@ using SoltaRio.Data;
 using SoltaRio.Properties;
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -38,11 +39,12 @@ namespace SoltaRio.Controls
             Indent = 8;
             BorderStyle = BorderStyle.FixedSingle;
 
-            // The keys must match the strings GetImageKey returns. "None" is not added here.
+            // The keys must match the strings GetImageKey returns. "None" is a blank image.
             mResultImageList = new ImageList();
             mResultImageList.Images.Add("OK", Resources.Result_OK);
             mResultImageList.Images.Add("Disconnected", Resources.Result_Disconnected);
             mResultImageList.Images.Add("Mismatch", Resources.Result_Mismatch);
+            mResultImageList.Images.Add("None", new Bitmap(mResultImageList.ImageSize.Width, mResultImageList.ImageSize.Height));
         }
 
         /// <summary>
