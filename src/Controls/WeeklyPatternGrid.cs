@@ -158,9 +158,10 @@ namespace SoltaRio.Controls
                 return;
             }
 
-            // A right click marks the clicked cell as selected before the context menu opens.
+            // A right click makes the clicked cell current and selected before the context menu opens.
             if (e.Button == MouseButtons.Right)
             {
+                this.grdCalendar.CurrentCell = this.grdCalendar.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 this.grdCalendar.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected = true;
             }
         }
