@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml;
 using System.Xml.Serialization;
 
@@ -41,13 +42,12 @@ namespace SoltaRio.Data
 		{
 			get
 			{
-				// FloatElement is written with the current culture, and TryParse in the setter
-				// also uses the current culture, so files may not load correctly on a machine with
-				// a different decimal separator.
+				// FloatElement is written with the invariant culture. The setter also reads a comma as
+				// the decimal separator, so that files written with a comma separator still load.
 				if ( ElementType == E_ELEMENT_TYPE.Float )
 				{
 					// 文字列変換して返却
-					return this.FloatElement.ToString();
+					return this.FloatElement.ToString( CultureInfo.InvariantCulture );
 				}
 				else
 				{
@@ -61,7 +61,7 @@ namespace SoltaRio.Data
 				if ( ElementType == E_ELEMENT_TYPE.Float )
 				{
 					decimal val = fl;
-					if ( Decimal.TryParse( value, out val ) == true )
+					if ( Decimal.TryParse( value == null ? null : value.Replace( ',', '.' ), NumberStyles.Float, CultureInfo.InvariantCulture, out val ) == true )
 					{
 						this.FloatElement = val;
 					}
