@@ -664,7 +664,7 @@ namespace SoltaRio.UI
                     bool next = await startCommAsync(); // awaitして通信開始。ここから戻ると
                     // A false result means a shown error, a stop request, or too many consecutive
                     // failures; all of them end the loop.
-                    if (next == false) { break; }
+                    if (next == false || this.mMonitoring == false) { break; }
 
                     // キャンセルされたら待ちを含む、すべての後続処理を止める実装
                     await waitAsync(cancelTokenSource.Token);
