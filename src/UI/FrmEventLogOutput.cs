@@ -186,6 +186,12 @@ namespace SoltaRio.UI
                 pd.Close();
                 if (!ret)
                 {
+                    if (eventPos == ClsHouseCom.E_EVENTLOG.All)
+                    {
+                        //動作モード最終動作に復帰する。
+                        ClsSwitchMode restoreMode = new ClsSwitchMode(this,houseCom);
+                        restoreMode.SwitchRunMode(password,modeBefore);
+                    }
                     return false;
                 }
 
