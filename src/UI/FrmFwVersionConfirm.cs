@@ -396,28 +396,31 @@ namespace SoltaRio.UI
                     addr1 = ClsProgram.gFmlManager.TerminalConfig.FindTerminal(config.OID).Modbus.Address;
                 }
                 flag = modbusCom.RegisterRead(addr1, unit_no, length, ref errcode, ref response);
-                if (!string.IsNullOrWhiteSpace(errcode))
+                this.Invoke(new Action(() =>
                 {
-                    this.grdItem.Rows[this.rowIdx].Cells[colFwIdx].Value = "Err:" + errcode;
-                    this.grdItem.Rows[this.rowIdx].Cells[colFwIdx].Style.ForeColor = System.Drawing.Color.Red;
-                    this.grdItem.Rows[this.rowIdx].Cells[colFwIdx].Style.SelectionForeColor = System.Drawing.Color.Red;
-                }
-                else if (response[0] >= (length * 2))
-                {
-                    // Three big-endian 16-bit words follow the count byte at offsets 1, 3 and 5.
-                    // For example, 1, 2 and 10 give "01.02.10".
-                    int p = 1;
-                    int major = ClsConvertUtil.toUint16(response, p, ClsConvertUtil.Endian.Big);
-                    p += 2;
-                    int minor = ClsConvertUtil.toUint16(response, p, ClsConvertUtil.Endian.Big);
-                    p += 2;
-                    int revision = ClsConvertUtil.toUint16(response, p, ClsConvertUtil.Endian.Big);
-                    p += 2;
-                    fwname = string.Format("{0:D2}.{1:D2}.{2:D2}", major, minor, revision);
-                    this.grdItem.Rows[this.rowIdx].Cells[colFwIdx].Value = fwname;
-                    this.grdItem.Rows[this.rowIdx].Cells[colFwIdx].Style.ForeColor = System.Drawing.Color.Black;
-                    this.grdItem.Rows[this.rowIdx].Cells[colFwIdx].Style.SelectionForeColor = System.Drawing.Color.Black;
-                }
+                    if (!string.IsNullOrWhiteSpace(errcode))
+                    {
+                        this.grdItem.Rows[this.rowIdx].Cells[colFwIdx].Value = "Err:" + errcode;
+                        this.grdItem.Rows[this.rowIdx].Cells[colFwIdx].Style.ForeColor = System.Drawing.Color.Red;
+                        this.grdItem.Rows[this.rowIdx].Cells[colFwIdx].Style.SelectionForeColor = System.Drawing.Color.Red;
+                    }
+                    else if (response[0] >= (length * 2))
+                    {
+                        // Three big-endian 16-bit words follow the count byte at offsets 1, 3 and 5.
+                        // For example, 1, 2 and 10 give "01.02.10".
+                        int p = 1;
+                        int major = ClsConvertUtil.toUint16(response, p, ClsConvertUtil.Endian.Big);
+                        p += 2;
+                        int minor = ClsConvertUtil.toUint16(response, p, ClsConvertUtil.Endian.Big);
+                        p += 2;
+                        int revision = ClsConvertUtil.toUint16(response, p, ClsConvertUtil.Endian.Big);
+                        p += 2;
+                        fwname = string.Format("{0:D2}.{1:D2}.{2:D2}", major, minor, revision);
+                        this.grdItem.Rows[this.rowIdx].Cells[colFwIdx].Value = fwname;
+                        this.grdItem.Rows[this.rowIdx].Cells[colFwIdx].Style.ForeColor = System.Drawing.Color.Black;
+                        this.grdItem.Rows[this.rowIdx].Cells[colFwIdx].Style.SelectionForeColor = System.Drawing.Color.Black;
+                    }
+                }));
                 // Advances on every outcome, including the empty one, so row N stays paired with
                 // the Nth entry of TerminalList in the order Load filled it.
                 this.rowIdx++;
