@@ -255,6 +255,10 @@ namespace SoltaRio.UI
 		/// <param name="e">予約語</param>
 		private void grdExpression_CellContentClick(object sender, DataGridViewCellEventArgs e)
 		{
+			if (e.RowIndex < 0)
+			{
+				return;
+			}
 			if (e.ColumnIndex == (int)E_EXPRESSION_GRID_COLUMN.SetButton)
 			{
 				ClsExpressionData targetData = null;
