@@ -644,6 +644,7 @@ namespace SoltaRio.UI
                 return;
             }
 
+            mTerminal = selectedTerminal;
             lblMainUnitModel.Text = selectedTerminal.MainUnit.Model;
             lblMainUnitName.Text = selectedTerminal.MainUnit.Name;
 
