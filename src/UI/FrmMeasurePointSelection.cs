@@ -506,7 +506,8 @@ namespace SoltaRio.UI
             //==================================
             // 単位 回路選択コンボボックス表示設定
             //==================================
-            int circuitCount = ClsProgram.gModelMgr.FindModel(exUnit.Model).CircuitCount;
+            ClsModelInfo exModelInfo = ClsProgram.gModelMgr.FindModel(exUnit.Model);
+            int circuitCount = (exModelInfo != null) ? exModelInfo.CircuitCount : 0;
             // 該当のモデルの登録回路数が２回路以上の場合、回路選択リストボックスを表示する
             if (circuitCount > 1)
             {
