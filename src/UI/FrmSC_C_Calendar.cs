@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using SoltaRio.Controls;
 using SoltaRio.Data;
@@ -126,15 +127,16 @@ namespace SoltaRio.UI
             int cnt = 0;
             setCalendarData.ExDayPatternList.ForEach(x =>
             {
+                DateTime exDay = DateTime.ParseExact(x.Day, new[] { "yyyy/M/d", "M/d/yyyy" }, CultureInfo.CurrentCulture, DateTimeStyles.None);
                 this.grdExceptionDateList.Rows.Add();
-                this.grdExceptionDateList.Rows[cnt].Cells[0].Value = Convert.ToDateTime(x.Day).ToString(mDateFormat, ClsCultureUtil.GetUICulture());
+                this.grdExceptionDateList.Rows[cnt].Cells[0].Value = exDay.ToString(mDateFormat, ClsCultureUtil.GetUICulture());
                 // This assumes that every stored pattern number can still be found in the
                 // configuration; a missing one would give null here.
                 this.grdExceptionDateList.Rows[cnt].Cells[1].Value = x.DailyPatternNo + ":" + ClsProgram.gFmlManager.TerminalConfig.ContactOutputConfig.SearchDailyPatternData(x.DailyPatternNo).Name;
                 // The pattern number is also kept in the Tag, so that saving can read it without
                 // parsing the "No:Name" text.
                 this.grdExceptionDateList.Rows[cnt].Cells[1].Tag = x.DailyPatternNo;
-                this.grdExceptionDateList.Rows[cnt].Cells[2].Value = Convert.ToDateTime(x.Day).ToString("yyyy/MM/dd");
+                this.grdExceptionDateList.Rows[cnt].Cells[2].Value = exDay.ToString("yyyy/MM/dd");
                 cnt++;
             });
         }
