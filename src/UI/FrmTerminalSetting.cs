@@ -882,11 +882,30 @@ namespace SoltaRio.UI
         /// <param name="oid">削除子機Data.OID</param>
         private Boolean DeleteTermimal(int oid)
         {
+            // Kept to put the unit back in its place when the files cannot be written: the tree
+            // still shows it then.
+            int delIndex = ClsProgram.gFmlManager.TerminalConfig.TerminalList.FindIndex(x => x.OID == oid);
+            ClsConfigData delData = ClsProgram.gFmlManager.TerminalConfig.FindTerminal(oid);
+            ClsModbusData parentModbus = ClsProgram.gFmlManager.TerminalConfig.ParentTerminal.Modbus;
+
             // 子機拡張ユニット数削除
             ClsProgram.gFmlManager.TerminalConfig.DeleteTerminal(oid);
 
-            // 子機拡張ユニット数全力出力
-            ClsProgram.gFmlManager.WriteTerminalConfig_All();
+            try
+            {
+                // 子機拡張ユニット数全力出力
+                ClsProgram.gFmlManager.WriteTerminalConfig_All();
+            }
+            catch
+            {
+                if (delData != null)
+                {
+                    ClsProgram.gFmlManager.TerminalConfig.TerminalList.Insert(delIndex, delData);
+                    ClsProgram.gFmlManager.TerminalConfig.RenumberTerminalID();
+                    ClsProgram.gFmlManager.TerminalConfig.ParentTerminal.Modbus = parentModbus;
+                }
+                throw;
+            }
 
             return true;
         }
