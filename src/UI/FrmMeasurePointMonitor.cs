@@ -666,7 +666,8 @@ namespace SoltaRio.UI
             exUnitName.Text = exUnit.Name;
             exUnitSelect.Enabled = true;
 
-            int circuitCount = ClsProgram.gModelMgr.FindModel(exUnit.Model).CircuitCount;
+            ClsModelInfo exModelInfo = ClsProgram.gModelMgr.FindModel(exUnit.Model);
+            int circuitCount = (exModelInfo != null) ? exModelInfo.CircuitCount : 0;
             // A circuit picker is shown only for multi-circuit models. The entries are labelled
             // with consecutive letters starting from C_CIRCUITNAME_A, and their values are the
             // 0-based circuit index.
