@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using SoltaRio.Util;
 using System.Collections.Generic;
@@ -954,7 +955,7 @@ namespace SoltaRio.UI
                 // Add throw ArgumentException.
                 if (!dicDate.ContainsKey(clsExDayPatternData.Day))
                 {
-                    dicDate.Add(Convert.ToDateTime(clsExDayPatternData.Day).ToString(DateFormart), clsExDayPatternData.DailyPatternNo); 
+                    dicDate.Add(DateTime.ParseExact(clsExDayPatternData.Day, new[] { "yyyy/M/d", "M/d/yyyy" }, CultureInfo.CurrentCulture, DateTimeStyles.None).ToString(DateFormart), clsExDayPatternData.DailyPatternNo); 
                 }
             }
             // StartDate holds only year and month. Appending "/1" makes the calendar start on day
@@ -1265,7 +1266,7 @@ namespace SoltaRio.UI
             {
                 if (!dicDate.ContainsKey(clsExDayPatternData.Day))
                 {
-                    dicDate.Add(Convert.ToDateTime(clsExDayPatternData.Day).ToString(DateFormart), clsExDayPatternData.DailyPatternNo);
+                    dicDate.Add(DateTime.ParseExact(clsExDayPatternData.Day, new[] { "yyyy/M/d", "M/d/yyyy" }, CultureInfo.CurrentCulture, DateTimeStyles.None).ToString(DateFormart), clsExDayPatternData.DailyPatternNo);
                 }
             }
             DateTime startDate = Convert.ToDateTime(clsCalendarData.StartDate + "/1");
