@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using SoltaRio.Controls;
 using SoltaRio.Data;
@@ -160,9 +162,14 @@ namespace SoltaRio.Tests
                         WhenShown(() => Click(condition, "btnOK_Click"));
                     });
                 }
+                // A click on the set-button column's header opens nothing.
+                Call(frm, "grdExpression_CellContentClick", null, new DataGridViewCellEventArgs(2, -1));
                 Assert.Equal(new[] { Text.ID020929 }, WhenShown(() => Click(frm, "btnRegister_Click")));
             }
 
+            // The file reads the same where it was saved with a comma as decimal separator.
+            string path = ClsProgram.gFmlManager.ContactOutputConfigPath;
+            File.WriteAllText(path, File.ReadAllText(path).Replace(">2.5<", ">2,5<"));
             Reopen();
             using (var frm = new FrmILControlSetting())
             {
@@ -377,6 +384,21 @@ namespace SoltaRio.Tests
         [Fact]
         public void Calendar_StartMonthWeeklyPatternAndExceptionDays_AreRegisteredAndShownAgain()
         {
+            // English on a machine whose own dates are day-first: days are stored month-first.
+            CultureInfo machineCulture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+            try
+            {
+                RegisterCalendarAndShowItAgain();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = machineCulture;
+            }
+        }
+
+        private void RegisterCalendarAndShowItAgain()
+        {
             ClsProgram.gFmlManager.clearContactOutputConfig(ControlTypeEnum.Schedule);
             Config.UpdateDailyPatternData(new ClsDailyPatternData { No = 1, Name = "Weekday" });
             using (var frm = new FrmSC_C_Calendar())
@@ -387,11 +409,11 @@ namespace SoltaRio.Tests
                     Field<DateTimePicker>(f, "dtpStartDate").Value = new DateTime(2027, 1, 1);
                     Click(f, "btnOK_Click");
                 });
-                // Monday and Friday take the pattern from the cell's menu.
+                // Monday and Friday take the pattern from the menu of a right-clicked cell.
                 var week = Field<WeeklyPatternGrid>(frm, "grdWeeklyPattern");
                 foreach (int day in new[] { 1, 5 })
                 {
-                    week.grdCalendar.CurrentCell = week.grdCalendar.Rows[0].Cells[day];
+                    Call(week, "grdCalendar_CellMouseDown", null, new DataGridViewCellMouseEventArgs(day, 0, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
                     Field<ContextMenuStrip>(week, "menuPattern").Items[0].PerformClick();
                 }
                 // Exception days are listed in date order.
@@ -416,6 +438,14 @@ namespace SoltaRio.Tests
                              week.Cells.Cast<DataGridViewCell>().Select(c => (string)c.Value));
                 Assert.Equal(new[] { "1/3/2027, Sun", "1/6/2027, Wed" },
                              Field<DataGridView>(frm, "grdExceptionDateList").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
+            }
+
+            // The unit is sent the pattern of each day from Friday 1 January: Sunday the 3rd and
+            // Wednesday the 6th as exception days, Friday and Monday from the week.
+            using (var frm = new FrmWriteSetting())
+            {
+                var days = ((ClsWriteScheduleCalendarData)Call(frm, "GetScheduleCalendarData", Config.ControlData)).PatternOfDays;
+                Assert.Equal(new byte[] { 1, 0, 1, 1, 0, 1, 0 }, days.Take(7));
             }
         }
 

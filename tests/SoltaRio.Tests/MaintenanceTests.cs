@@ -233,6 +233,11 @@ namespace SoltaRio.Tests
             // The read came after the mode read, the stop and setting mode; the mode is restored.
             Assert.Equal(new[] { "0002", "0001", "0003" }, rows[0].Skip(rows[0].Length - 3).Select(r => r.Split(',')[4].Trim('"')));
             Assert.Equal("run", ModeAndVersion()[0]);
+
+            // Where the files cannot be written the export fails, and the unit still runs again.
+            Directory.Delete(mOutDir, true);
+            Assert.StartsWith(ApplicationMessage.ID022204, Assert.Single(ExportEventLog(true)));
+            Assert.Equal("run", ModeAndVersion()[0]);
         }
 
         [Fact]
