@@ -198,13 +198,13 @@ namespace SoltaRio.Controls
         {
             // The label is "ID:name", with " [#address]" appended unless Address equals
             // ParentID_HasChild. For example, ID 3, unit "A" and address 5 give "3:A [#5]".
-            string id_str = string.Format("{0}:{1}", data.ID, data.MainUnit.Name);
+            string nodeName = string.Format("{0}:{1}", data.ID, data.MainUnit.Name);
             if (ClsModbusData.ParentID_HasChild != data.Modbus.Address)
             {
-                id_str = string.Format("{0} [#{1}]", id_str, data.Modbus.Address);
+                nodeName = string.Format("{0} [#{1}]", nodeName, data.Modbus.Address);
             }
 
-            return id_str;
+            return nodeName;
         }
 
         private string GetImageKey(ClsConfigData data)

@@ -14,13 +14,13 @@ namespace SoltaRio.Controls
         }
 
         /// <summary>
-        /// With grdCalendarFlg true, the single row is rebuilt from wp. Otherwise the existing
+        /// With rebuild true, the single row is rebuilt from wp. Otherwise the existing
         /// cells keep their IDs and only their names are looked up again in dpList. The context
         /// menu is rebuilt from dpList on every call.
         /// </summary>
-        public void SetPattern(List<DailyPattern> dpList, WeeklyPattern wp, bool grdCalendarFlg)
+        public void SetPattern(List<DailyPattern> dpList, WeeklyPattern wp, bool rebuild)
         {
-            if (grdCalendarFlg)
+            if (rebuild)
             {
                 // 週間パターンテーブル初期化
                 grdCalendar.Rows.Clear();
@@ -76,8 +76,8 @@ namespace SoltaRio.Controls
                 menuPattern.Items.Add(item);
             }
             // The trailing item, number 0 with an empty name, clears the cell.
-            var itemNIl = this.createContextMenu(0, string.Empty, Resource.Application.ID011461);
-            menuPattern.Items.Add(itemNIl);
+            var noneItem = this.createContextMenu(0, string.Empty, Resource.Application.ID011461);
+            menuPattern.Items.Add(noneItem);
         }
 
         #region コンテキストメニュー
@@ -123,7 +123,7 @@ namespace SoltaRio.Controls
             // Cells never given a value leave dpNo empty, so no item gets checked.
             if (grdCalendar.CurrentCell.Value != null)
             {
-                dpNo = (string)grdCalendar.CurrentCell.Tag.ToString();
+                dpNo = grdCalendar.CurrentCell.Tag.ToString();
             }
 
             foreach (ToolStripMenuItem item in menuPattern.Items)

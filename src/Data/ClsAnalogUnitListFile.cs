@@ -29,9 +29,8 @@ namespace SoltaRio.Data
 			}
 			try
 			{
-				// The encoding is UTF-8 without a byte order mark, despite the variable name.
-				Encoding sjisEnc = new UTF8Encoding(false);
-				using (StreamReader sr = new StreamReader(filePath, sjisEnc))
+				Encoding utf8Enc = new UTF8Encoding(false);
+				using (StreamReader sr = new StreamReader(filePath, utf8Enc))
 				{
 					string line;
 					while (sr.Peek() >= 0)

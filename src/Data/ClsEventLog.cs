@@ -328,11 +328,9 @@ namespace SoltaRio.Data
             int itype = (int)eventType;
             // Type and event code are written as quoted 4-digit hex, for example "0001" and
             // "0103". Date is quoted; status and slave address are plain decimals.
-            var str = string.Format("\"{0}\",{1},\"{2:X4}\",{3},\"{4:X4}\"",
-                                     ymdhms, status,
-                                     itype, slaveAddr, eventCode);
-
-            return str;
+            return string.Format("\"{0}\",{1},\"{2:X4}\",{3},\"{4:X4}\"",
+                                 ymdhms, status,
+                                 itype, slaveAddr, eventCode);
         }
 
         /// <summary>
@@ -435,9 +433,7 @@ namespace SoltaRio.Data
             startPos = startPos + byteLen;
 
             // Each value is written with five decimals, for example 1.5 becomes ,1.50000.
-            var str = string.Format(",{0:F5},{1:F5},{2:F5},{3:F5}", freezing, condSV, heatingStart, heatingSV);
-
-            return str;
+            return string.Format(",{0:F5},{1:F5},{2:F5},{3:F5}", freezing, condSV, heatingStart, heatingSV);
         }
 
         /// <summary>
@@ -447,7 +443,6 @@ namespace SoltaRio.Data
         /// <returns>解析結果</returns>
         private string analyzeEventLogType3(byte[] eventLogData)
         {
-            var str = string.Empty;
             int index = C_POS_LOG;
             int byteLen = 2;
 
@@ -455,9 +450,7 @@ namespace SoltaRio.Data
             int errorCode = ClsConvertUtil.toUint16(eventLogData, index, ClsConvertUtil.Endian.Big);
             index += byteLen;
 
-            var str1 = string.Format(",\"{0:X4}\"", errorCode);
-
-            return str1;
+            return string.Format(",\"{0:X4}\"", errorCode);
         }
     }
 }

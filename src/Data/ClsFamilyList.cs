@@ -26,11 +26,11 @@ namespace SoltaRio.Data
                 foreach(string line in File.ReadAllLines(filePath, encoding))
                 {
                     string[] columns = line.Split(C_DELIMITER);
-                    string[] is_columns = null;
+                    string[] fields = null;
                     // Empty fields are dropped first, so a doubled tab still lines up as Id then
                     // Name; a third field is ignored.
-                    is_columns = Array.FindAll(columns, (column) => !string.IsNullOrEmpty(column));
-                    if(is_columns.Length < C_COLUMNS)
+                    fields = Array.FindAll(columns, (column) => !string.IsNullOrEmpty(column));
+                    if(fields.Length < C_COLUMNS)
                     {
                         continue;
                     }
@@ -38,7 +38,7 @@ namespace SoltaRio.Data
                     int id = 0;
                     // A line is skipped when its Id is not numeric, is outside the allowed family
                     // count, or repeats an earlier Id; the first occurrence wins.
-                    if(!int.TryParse(is_columns[0], out id) ||
+                    if(!int.TryParse(fields[0], out id) ||
                        !ClsConfig.IsAvailableFamilyCount(id) ||
                        dataList.FindIndex((d) => d.Id == id) >= 0)
                     {
@@ -47,7 +47,7 @@ namespace SoltaRio.Data
 
                     ClsFamilyData data = new ClsFamilyData();
                     data.Id = id;
-                    data.Name = is_columns[1];
+                    data.Name = fields[1];
                     dataList.Add(data);
                 }
             }

@@ -90,29 +90,29 @@ namespace SoltaRio.Data
 
         public ClsMeasureItem FindMeasureItem(string model, int itemID)
         {
-            var dict = FindModel(model);
-            if (dict == null)
+            var info = FindModel(model);
+            if (info == null)
             {
                 return null;
             }
 
-            return dict.MeasureItemList.FirstOrDefault(x => x.ID == itemID);
+            return info.MeasureItemList.FirstOrDefault(x => x.ID == itemID);
         }
 
         /// <summary>
         /// Infoファイルの名前からModelListの名前を探す（該当ファイルを検出する）
         /// </summary>
-        /// <param name="hedFileName"></param>
+        /// <param name="codePrefix"></param>
         /// <returns></returns>
         /// 
-        public List<ClsModelData> FindModelList(string hedFileName)
+        public List<ClsModelData> FindModelList(string codePrefix)
         {
             List<ClsModelData> modelListFound = new List<ClsModelData>(); ;
             ClsModelData modelDataFound = new ClsModelData();
 
             for (int i = 0; i < mModelList.Count; i++)
             {
-                if (mModelList[i].Code.StartsWith(hedFileName, StringComparison.OrdinalIgnoreCase))
+                if (mModelList[i].Code.StartsWith(codePrefix, StringComparison.OrdinalIgnoreCase))
                 {
                     modelDataFound = mModelList[i];
 

@@ -77,11 +77,11 @@ namespace SoltaRio.Data
                     ClsUnitData unit = terminal.Unit((int)measureElement.UnitIdx);
                     if(unit != null)
                     {
-                        string unitName2 = unit.Name;
+                        string unitLabel = unit.Name;
                         // C最高室外
                         if(ClsProgram.gModelMgr.isMultiCircuit(unit.Model))
                         {
-                            unitName2 = unitName2 + "(" + measureElement.CircuitName + ")";
+                            unitLabel = unitLabel + "(" + measureElement.CircuitName + ")";
                         }
 
                         ClsMeasureItem measureItem = ClsProgram.gModelMgr.FindMeasureItem(unit.Model, measureElement.MeasureItemID);
@@ -91,20 +91,20 @@ namespace SoltaRio.Data
                             {
                                 // 単位なし
                                 measureElementName = string.Format("{0}_{1}",
-                                                                   unitName2, measureItem.Name);
+                                                                   unitLabel, measureItem.Name);
                             }
                             else
                             {
                                 if(addUnitName == false)
                                 {
                                     measureElementName = string.Format("{0}_{1}",
-                                                                       unitName2, measureItem.Name);
+                                                                       unitLabel, measureItem.Name);
                                     measureElementUnitName = measureItem.Unit;
                                 }
                                 else
                                 {
                                     measureElementName = string.Format("{0}_{1}[{2}]",
-                                                                       unitName2, measureItem.Name, measureItem.Unit);
+                                                                       unitLabel, measureItem.Name, measureItem.Unit);
                                     measureElementUnitName = measureItem.Unit;
                                 }
                             }
@@ -219,41 +219,41 @@ namespace SoltaRio.Data
                 // and order. Otherwise the tree is left empty and false is returned.
                 if(cnt == this.NetworkConfig.NetworkList.Count)
                 {
-                    ClsTerminalData tml = new ClsTerminalData();
-                    ClsNetworkData nwdt = new ClsNetworkData();
+                    ClsTerminalData terminal = new ClsTerminalData();
+                    ClsNetworkData network = new ClsNetworkData();
                     for(int n = 0; n < cnt; n++)
                     {
-                        tml = this.TerminalConfig.TerminalList[n];
-                        nwdt = this.NetworkConfig.NetworkList[n];
+                        terminal = this.TerminalConfig.TerminalList[n];
+                        network = this.NetworkConfig.NetworkList[n];
 
                         // ID : ユニット名 : Modbus番地
-                        string id = tml.ID.ToString();
-                        string nm = tml.MainUnit.Name;
-                        string md = nwdt.Modbus.Address.ToString();
+                        string id = terminal.ID.ToString();
+                        string name = terminal.MainUnit.Name;
+                        string modbusAddress = network.Modbus.Address.ToString();
 
                         // 親
-                        if(tml.ID == 1)
+                        if(terminal.ID == C_PARENT_ID)
                         {
                             // 親アドレスにアドレス付加情報を付ける
-                            nm = nm + optionParentName;
+                            name = name + optionParentName;
 
                             // 親端末用に作成した文字列をセットする
-                            buf = string.Format(fmtPrnt, id, nm, md);
+                            buf = string.Format(fmtPrnt, id, name, modbusAddress);
                             node.Text = buf;
-                            node.Tag = tml.OID;
+                            node.Tag = terminal.OID;
                             tv.Nodes.Add(node);
                         }
                         // 子
                         else
                         {
                             // 子アドレスにアドレス付加情報を付ける
-                            nm = nm + optionChildName;
+                            name = name + optionChildName;
 
                             // 子端末用に作成した文字列をリストに追加する
-                            buf = string.Format(fmtChld, id, nm, md);
+                            buf = string.Format(fmtChld, id, name, modbusAddress);
                             TreeNode node2 = new TreeNode();
                             node2.Text = buf;
-                            node2.Tag = tml.OID;
+                            node2.Tag = terminal.OID;
                             node.Nodes.Add(node2);
                         }
                     }
@@ -656,21 +656,21 @@ namespace SoltaRio.Data
         {
             // Scans the global manager's terminals for contact and analog outputs, then this
             // instance's compressor load distribution.
-            foreach(ClsConfigData UnitData in ClsProgram.gFmlManager.TerminalConfig.TerminalList)
+            foreach(ClsConfigData terminal in ClsProgram.gFmlManager.TerminalConfig.TerminalList)
             {
                 // 接点出力ユニット
-                foreach(ClsContactOutputData UnitData2 in UnitData.ContactOutputList)
+                foreach(ClsContactOutputData contactOutput in terminal.ContactOutputList)
                 {
-                    if(UnitData2.IsMatchTerminalOID(oid, unitIdx) == true)
+                    if(contactOutput.IsMatchTerminalOID(oid, unitIdx) == true)
                     {
                         return true;
                     }
                 }
 
                 // アナログ出力ユニット
-                if(UnitData.AnalogOutputData != null)
+                if(terminal.AnalogOutputData != null)
                 {
-                    if(UnitData.AnalogOutputData.IsMatchTerminalOID(oid, unitIdx) == true)
+                    if(terminal.AnalogOutputData.IsMatchTerminalOID(oid, unitIdx) == true)
                     {
                         return true;
                     }
@@ -729,11 +729,11 @@ namespace SoltaRio.Data
             return false;
         }
 
-        private bool IsExistTerminalList(List<ClsDailyPatternTerminalData> TerminalList, int oid)
+        private bool IsExistTerminalList(List<ClsDailyPatternTerminalData> dailyTerminals, int oid)
         {
-            if(TerminalList.Count != 0)
+            if(dailyTerminals.Count != 0)
             {
-                foreach(ClsDailyPatternTerminalData td in TerminalList)
+                foreach(ClsDailyPatternTerminalData td in dailyTerminals)
                 {
                     if(td.OID == oid)
                     {
