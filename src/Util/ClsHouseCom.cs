@@ -321,15 +321,14 @@ namespace SoltaRio.Util
             // The data is sent in 1024-byte chunks. Each chunk carries the optional fileType, the
             // 4-byte size and the CRC, a 2-byte chunk length, and then the chunk itself.
             var bRet = false;
-            byte[] updateAct;
+            byte[] ctrlFlag;
             var cmdCnt = 1;
-            var iTotalPackCount = iSize;
             var subFileData = new List<byte>();
-            var nodeList = new List<byte>();
-            var totalLen = iTotalPackCount;
+            var sizeAndCrc = new List<byte>();
+            var totalLen = iSize;
             var start = 0;
-            nodeList.AddRange(bSize);
-            nodeList.AddRange(crc);
+            sizeAndCrc.AddRange(bSize);
+            sizeAndCrc.AddRange(crc);
 
             // With iSize 2500 the chunks are 1024 (START, counter 1), 1024 (ONROOT, counter 2) and
             // 452 (END, counter 3). With iSize 1024 or less, one SINGLE packet is sent with
@@ -340,22 +339,22 @@ namespace SoltaRio.Util
 
                 if (iSize <= 1024)
                 {
-                    updateAct = C_CTRLFLG_SINGLE;
+                    ctrlFlag = C_CTRLFLG_SINGLE;
                     cmdCnt = 0;
                 }
                 else if (totalLen <= 1024)
                 {
                     // END and SINGLE are both 00 00, so the receiver sees a zero flag on the last
                     // packet either way.
-                    updateAct = C_CTRLFLG_END;
+                    ctrlFlag = C_CTRLFLG_END;
                 }
                 else if (totalLen == iSize)
                 {
-                    updateAct = C_CTRLFLG_START;
+                    ctrlFlag = C_CTRLFLG_START;
                 }
                 else
                 {
-                    updateAct = C_CTRLFLG_ONROOT;
+                    ctrlFlag = C_CTRLFLG_ONROOT;
                 }
 
                 var tmpFileData = new byte[Math.Min(1024, totalLen)];
@@ -368,11 +367,11 @@ namespace SoltaRio.Util
                     subFileData.Add(fileType);
                 }
 
-                subFileData.AddRange(nodeList);
+                subFileData.AddRange(sizeAndCrc);
                 subFileData.AddRange(ConvertInt16ToByteByEndian(tmpFileData.Length, Endian.Big));
                 subFileData.AddRange(tmpFileData);
 
-                var sBytes = MakeHouseTCPpacketExceptData(password, cmdNo, updateAct, cmdCnt, subFileData.Count).Concat(subFileData).ToArray();
+                var sBytes = MakeHouseTCPpacketExceptData(password, cmdNo, ctrlFlag, cmdCnt, subFileData.Count).Concat(subFileData).ToArray();
 
                 // The response buffer holds only the 32-byte header, which is enough for the
                 // command, the flag and the length.
@@ -455,8 +454,8 @@ namespace SoltaRio.Util
         /// <summary>バッファサイズからエラーコード解析</summary> 
         /// <param name="rbytes">エラーデータ</param> 
         /// <param name="errorCode">エラーコード</param> 
-        /// <param name="rCommandId">チェックコマンド</param>
-        private void ParseResponseData(byte[] rbytes, ref string errorCode, byte[] rCommandId)
+        /// <param name="sentCommandId">チェックコマンド</param>
+        private void ParseResponseData(byte[] rbytes, ref string errorCode, byte[] sentCommandId)
         {
             // Cleared first, so an empty errorCode after the call means the device did not answer
             // with the error command.
@@ -471,7 +470,7 @@ namespace SoltaRio.Util
             {
                 errorCode = ByteArrayToHexString(rbytes.Skip(FixPacketSize()).Take(nDataLen).ToArray());
             }
-            else if (!ByteArrayToHexString(rCommandId).Equals(command))
+            else if (!ByteArrayToHexString(sentCommandId).Equals(command))
             {
                 // Any reply whose command differs from the one sent is treated as an exception,
                 // not as an error code.
@@ -483,8 +482,8 @@ namespace SoltaRio.Util
         /// <param name="rbytes">受信データ</param> 
         /// <param name="errorCode">エラーコード</param> 
         /// <param name="responseData">レスポンスデータ(Out)</param>
-        /// <param name="rCommandId">チェックコマンド</param>
-        private void ParseResponseData(byte[] rbytes, ref string errorCode, ref byte[] responseData, byte[] rCommandId)
+        /// <param name="sentCommandId">チェックコマンド</param>
+        private void ParseResponseData(byte[] rbytes, ref string errorCode, ref byte[] responseData, byte[] sentCommandId)
         {
             errorCode = String.Empty;
 
@@ -497,7 +496,7 @@ namespace SoltaRio.Util
                 return;
             }
 
-            if (!ByteArrayToHexString(rCommandId).Equals(command))
+            if (!ByteArrayToHexString(sentCommandId).Equals(command))
             {
                 throw new Exception(Application.ID029918);
             }
@@ -669,7 +668,7 @@ namespace SoltaRio.Util
             var bRet = false;
             errorCode = string.Empty;
             byte[] fileData;
-            var bCrc = new byte[2];
+            var bCrc = new byte[C_BYTESIZE_CRC];
             int iSize;
             var bSize = new byte[4];
 
@@ -688,7 +687,7 @@ namespace SoltaRio.Util
             // is uploaded.
             iSize = fileData.Length - 6 - 2 - 1;
             Array.Copy(fileData, 0, bSize, 0, 4);
-            Array.Copy(fileData, 4, bCrc, 0, 2);
+            Array.Copy(fileData, 4, bCrc, 0, C_BYTESIZE_CRC);
             // Only the body is chunked. The header values travel separately in every chunk.
             byte[] subFileData = fileData.Skip(9).Take(iSize).ToArray();
 
@@ -777,7 +776,7 @@ namespace SoltaRio.Util
             eventLogCnt = 0;
             errorCode = string.Empty;
 
-            byte[] cmdFlg;
+            byte[] readCommand;
 
             var ms = new MemoryStream();
 
@@ -789,27 +788,27 @@ namespace SoltaRio.Util
                     // inside the loop.
                     if (pos == E_EVENTLOG.All)
                     {
-                        cmdFlg = C_CMD_READ_ALL_EVENT_FILE;
+                        readCommand = C_CMD_READ_ALL_EVENT_FILE;
                         sBytes = MakeHouseTCPpacketExceptData(password, C_CMD_READ_ALL_EVENT_FILE, C_CTRLFLG_SINGLE, cmdCnt, 0);
                     }
                     else
                     {
-                        cmdFlg = C_CMD_READ_EVENT_FILE;
+                        readCommand = C_CMD_READ_EVENT_FILE;
                         // 途中からの場合は、イベントIDを送信してデータを取得する
-                        var tmpValue = MakeHouseTCPpacketExceptData(password, C_CMD_READ_EVENT_FILE, C_CTRLFLG_SINGLE, 0, C_LEN_DATA_LENGTH_EVENT);
+                        var header = MakeHouseTCPpacketExceptData(password, C_CMD_READ_EVENT_FILE, C_CTRLFLG_SINGLE, 0, C_LEN_DATA_LENGTH_EVENT);
 
                         // 送信するイベントIDをビッグエンディアンのバイト配列に変換
                         var eventID = 1;
                         // The partial read always asks from event ID 1, sent as two big-endian
                         // bytes (00 01).
-                        var arrevntID = ConvertInt16ToByteByEndian(eventID, Endian.Big);
+                        var eventIdBytes = ConvertInt16ToByteByEndian(eventID, Endian.Big);
 
-                        sBytes = tmpValue.Concat(arrevntID).ToArray();
+                        sBytes = header.Concat(eventIdBytes).ToArray();
                     }
 
                     HouseTCPSendReceive(sBytes, ref rBytes);
                     bRet = true;
-                    ParseResponseData(rBytes, ref errorCode, cmdFlg);
+                    ParseResponseData(rBytes, ref errorCode, readCommand);
 
                     // The loop ends on a device error, on a reply with no data part, or on a zero
                     // control flag (the last or only packet).
@@ -1127,13 +1126,13 @@ namespace SoltaRio.Util
             var data = new List<byte>();
             // A fixed 32-byte table. Slot ID-1 holds that terminal's Modbus address, and slots
             // without a terminal stay 0. Terminal IDs must be 1 to 32, otherwise the index throws.
-            data.AddRange(new byte[FixPacketSize()]);
+            data.AddRange(new byte[ClsSettingData.C_TERMINAL_MAX]);
             int iTerminalCnt = ClsProgram.gFmlManager.TerminalConfig.GetTerminalDataCount();
             for (int i = 0; i < iTerminalCnt; ++i)
             {
-                ClsConfigData tmp = ClsProgram.gFmlManager.TerminalConfig.TerminalList[i];
+                ClsConfigData terminal = ClsProgram.gFmlManager.TerminalConfig.TerminalList[i];
                 // Convert.ToByte throws if the address is above 255.
-                data[tmp.ID - 1] = Convert.ToByte(tmp.Modbus.Address);
+                data[terminal.ID - 1] = Convert.ToByte(terminal.Modbus.Address);
             }
 
             var sBytes = MakeHouseTCPpacketExceptData(password, C_CMD_WRITE_BASE_UNIT_IP, C_CTRLFLG_SINGLE, 0, data.Count).Concat(data).ToArray();
@@ -1426,15 +1425,15 @@ namespace SoltaRio.Util
         /// <param name="BaseUnitKind">BaseUnit型名</param>
         /// <param name="ip">IPアドレス</param>
         /// <param name="subnet">サブネットマスク</param>
-        /// <param name="dgw">デフォルトゲートウェイ</param>
-        /// <param name="modAd">Modbusアドレス</param>
-        /// <param name="modBor">Modbus伝送速度</param>
+        /// <param name="defaultGateway">デフォルトゲートウェイ</param>
+        /// <param name="modAddress">Modbusアドレス</param>
+        /// <param name="modBaudrate">Modbus伝送速度</param>
         /// <param name="modParity">Modbusパリティビット</param>
         /// <param name="modStopBit">Modbusストップビット</param>
         /// <param name="password">パスワード</param>
         /// <param name="errorCode">エラーコード(Out)</param>
         /// <returns>処理結果</returns>   
-        public bool WriteNetWorkInfo(byte BaseUnitKind, string ip, string subnet, string dgw, byte modAd, byte modBor, byte modParity, byte modStopBit
+        public bool WriteNetWorkInfo(byte BaseUnitKind, string ip, string subnet, string defaultGateway, byte modAddress, byte modBaudrate, byte modParity, byte modStopBit
             , string password, ref string errorCode)
         {
             errorCode = String.Empty;
@@ -1445,9 +1444,9 @@ namespace SoltaRio.Util
             data.Add(BaseUnitKind);
             data.AddRange(MakeIPArray(ip));
             data.AddRange(MakeIPArray(subnet));
-            data.AddRange(MakeIPArray(dgw));
-            data.Add(modAd);
-            data.Add(modBor);
+            data.AddRange(MakeIPArray(defaultGateway));
+            data.Add(modAddress);
+            data.Add(modBaudrate);
             data.Add(modParity);
             data.Add(modStopBit);
 

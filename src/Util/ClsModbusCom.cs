@@ -13,7 +13,7 @@ namespace SoltaRio.Util
         /// <summary>
         /// A two-byte zero array sends protocol ID 0 in every request header.
         /// </summary>
-        private static readonly byte[] C_MODBUS_PROTOCOL = new byte[2]; // 0で固定
+        private static readonly byte[] C_MODBUS_PROTOCOL = new byte[C_LEN_MODBUS_PROTOCOL_ID]; // 0で固定
         // COMM-ID
         // プロトコルコマンド毎にカウントアップ(0x00≧,65535) ※0は使用しない
         private const int C_LEN_MODBUS_COMM_ID = 2;
@@ -165,7 +165,7 @@ namespace SoltaRio.Util
 
             // Offset 7 is the function code; an exception reply sets its high bit (0x83 for read,
             // 0x90 for write).
-            int ResponseCode = rbytes[7];
+            int ResponseCode = rbytes[C_POS_MODBUS_FUNCTION];
             int ResponseLen = toUint16(rbytes, C_POS_MODBUS_MESSAGE_LEN, Endian.Big);
 
             // 受信フレームのフォーマット
@@ -185,7 +185,7 @@ namespace SoltaRio.Util
             {
                 // In an exception reply, byte 8 is the exception code, formatted as two hex digits
                 // such as "06".
-                errorCode = string.Format("{0:X2}", rbytes[8]);
+                errorCode = string.Format("{0:X2}", rbytes[C_POS_MODBUS_DATA]);
             }
             else
             {
@@ -316,14 +316,12 @@ namespace SoltaRio.Util
             {
                 if (dataType == typeof(int))
                 {
-                    byte[] sendData = toByteArrayInt32(dat, Endian.Big);
-                    dataList.AddRange(sendData);
+                    dataList.AddRange(toByteArrayInt32(dat, Endian.Big));
                 }
                 else if (dataType == typeof(short) || dataType == typeof(ushort))
                 {
                     // Casting to short keeps the low 16 bits, so 65535 is sent as FF FF.
-                    byte[] sendData = toByteArrayInt16((short)dat, Endian.Big);
-                    dataList.AddRange(sendData);
+                    dataList.AddRange(toByteArrayInt16((short)dat, Endian.Big));
                 }
             }
             // 送信データ作成
