@@ -430,9 +430,9 @@ namespace SoltaRio.UI
             // 制御モード
             this.lblControlModeName.Text = C_STATUS_DEFAULT;
             // リレー出力形式
-            string ctrlMode = ClsProgram.gFmlManager.TerminalConfig.CollectControlTypeName(out string ctrlTypeName);
+            string ctrlType = ClsProgram.gFmlManager.TerminalConfig.CollectControlTypeName(out string ctrlTypeName);
             this.lblControlTypeName.Text = ctrlTypeName;
-            this.lblControlTypeName.Tag = ctrlMode; // 制御モード値（設定値）を保有しておく
+            this.lblControlTypeName.Tag = ctrlType; // 制御モード値（設定値）を保有しておく
 
             // グリッド：液晶タイプ別の行数を読取
             int rowCount = ClsProgram.gFmlManager.TerminalConfig.GetTerminalDataCount() * mRowHeaders.Length;
@@ -720,8 +720,7 @@ namespace SoltaRio.UI
             {
                 // 끝나는 것을 기다리는 동안, 다른 처리 할 수 있다.
                 // (ここではawaitを呼び出し元と別スレッドで非同期と表現する)
-                bool stol = readControlModeComm(ref controlMode);
-                return stol;
+                return readControlModeComm(ref controlMode);
             });
 
             // ★ここからawait後になるので、別スレッドで実施中が完了して制御が戻ったタイミング
@@ -769,8 +768,7 @@ namespace SoltaRio.UI
                 {
                     // 끝나는 것을 기다리는 동안, 다른 처리 할 수 있다.
                     // (ここではawaitを呼び出し元と別スレッドで非同期と表現する)
-                    bool result = readContactOutputComm(terminalName, unitNo, out contact1, out contact2, out contact3);
-                    return result;
+                    return readContactOutputComm(terminalName, unitNo, out contact1, out contact2, out contact3);
                 });
 
                 // ★ここからawait後になるので、別スレッドで実施中が完了して制御が戻ったタイミング
@@ -808,8 +806,7 @@ namespace SoltaRio.UI
                     {
                         // 끝나는 것을 기다리는 동안, 다른 처리 할 수 있다.
                         // (ここではawaitを呼び出し元と別スレッドで非同期と表現する)
-                        bool result = readAnalogOutputSpecComm(terminalName, unitNo, out specValue, out specUnit, null);
-                        return result;
+                        return readAnalogOutputSpecComm(terminalName, unitNo, out specValue, out specUnit, null);
                     });
 
                     // ★ここからawait後になるので、別スレッドで実施中が完了して制御が戻ったタイミング
@@ -828,8 +825,7 @@ namespace SoltaRio.UI
                         {
                             // 끝나는 것을 기다리는 동안, 다른 처리 할 수 있다.
                             // (ここではawaitを呼び出し元と別スレッドで非同期と表現する)
-                            bool result = readAnalogOutputValueComm(terminalName, unitNo, out analog, specUnit);
-                            return result;
+                            return readAnalogOutputValueComm(terminalName, unitNo, out analog, specUnit);
                         });
 
                         // ★ここからawait後になるので、別スレッドで実施中が完了して制御が戻ったタイミング
@@ -1006,8 +1002,8 @@ namespace SoltaRio.UI
             if (this.mErrReplyCount <= 0)
             {
                 // E.g. a raw 4000 is shown as "4mA", and a raw 12345 with unit V as "12.345V".
-                decimal dollValue = (decimal)response * C_A_MULTIPLIER;
-                analogValue = string.Format("{0:0.###}{1}", dollValue, spec);
+                decimal scaledValue = (decimal)response * C_A_MULTIPLIER;
+                analogValue = string.Format("{0:0.###}{1}", scaledValue, spec);
 
             }
             return true;

@@ -69,19 +69,19 @@ namespace SoltaRio.UI
                 return;
             }
 
-            ClsHouseCom.E_EVENTLOG no;
+            ClsHouseCom.E_EVENTLOG eventPos;
             if (rdb10Latest.Checked)
             {
                 //直前10件のイベントログファイル出力
-                no = ClsHouseCom.E_EVENTLOG.Part;
+                eventPos = ClsHouseCom.E_EVENTLOG.Part;
             }
             else
             {
                 //全イベントログファイル出力
-                no = ClsHouseCom.E_EVENTLOG.All;
+                eventPos = ClsHouseCom.E_EVENTLOG.All;
             }
             
-            readEvent(no, outFolder, terminalIp, password);
+            readEvent(eventPos, outFolder, terminalIp, password);
         }
 
         #endregion

@@ -516,13 +516,13 @@ namespace SoltaRio.UI
         /// <param name="password">パスワード</param>
         private bool changeStopMode(ClsHouseCom houseCom, ClsProcessDialog processDialog, string password)
         {
-            // セキュリティレベルは-1(未設定)とする。
-            int securityLevel = -1;
+            // 切替前の動作モードは-1(未設定)とする。
+            int previousMode = -1;
 
             // 停止モードに変更する。
             ClsSwitchMode switchMode = new ClsSwitchMode(this, houseCom);
-            // securityLevel starts at -1, which means not set.
-            return switchMode.SwitchMode(password, true, ref securityLevel, processDialog);
+            // previousMode starts at -1, which means not set.
+            return switchMode.SwitchMode(password, true, ref previousMode, processDialog);
         }
 
         /// <summary>

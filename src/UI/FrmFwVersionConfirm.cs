@@ -11,7 +11,7 @@ namespace SoltaRio.UI
 
     public class FrmFwVersionConfirm : Form
     {
-        private ClsConfigData data = null;
+        private ClsConfigData mParentTerminal = null;
         private Thread mThread = null;
         /// <summary>
         /// Start of the version block. Its size in registers is given by C_FW_VERSION_REGISTER.
@@ -106,13 +106,13 @@ namespace SoltaRio.UI
                 this.rowIdx++;
             }
             // All reads go through this one connection to terminal ID 1's IP address.
-            this.data = ClsProgram.gFmlManager.TerminalConfig.FindTerminal(1);
-            this.lblTerminalIP.Text = this.data.Ethernet.IPAddress;
+            this.mParentTerminal = ClsProgram.gFmlManager.TerminalConfig.FindTerminal(1);
+            this.lblTerminalIP.Text = this.mParentTerminal.Ethernet.IPAddress;
         }
 
         private void getFWVersion()
         {
-            ClsModbusCom modbusCom = new ClsModbusCom(this.data.Ethernet.IPAddress);
+            ClsModbusCom modbusCom = new ClsModbusCom(this.mParentTerminal.Ethernet.IPAddress);
             this.rowIdx = 0;
             this.errflg = 0;
             try
@@ -201,7 +201,7 @@ namespace SoltaRio.UI
         {
             // Only the first column loses its bottom border; the header row (index -1) is
             // excluded.
-            if (((e.ColumnIndex == 0) && (e.RowIndex >= 0)) && (e.RowIndex <= (this.grdItem.Rows.Count - 1)))
+            if (((e.ColumnIndex == colIdx) && (e.RowIndex >= 0)) && (e.RowIndex <= (this.grdItem.Rows.Count - 1)))
             {
                 e.AdvancedBorderStyle.Bottom = DataGridViewAdvancedCellBorderStyle.None;
             }
@@ -381,21 +381,21 @@ namespace SoltaRio.UI
         private bool readFWVersionComm(ClsModbusCom modbusCom, ClsConfigData config)
         {
             bool flag = false;
-            int unit_no = C_FW_VERSION;
+            int address = C_FW_VERSION;
             int length = C_FW_VERSION_REGISTER;
             string errcode = string.Empty;
             try
             {
                 byte[] response = null;
                 string fwname = string.Empty;
-                int addr1 = ClsModbusData.ParentID_Modbus;
+                int unitId = ClsModbusData.ParentID_Modbus;
                 // Terminal ID 1 uses the parent Modbus ID. Every other terminal is addressed with
                 // the Modbus address of the terminal found by its OID.
                 if (config.ID != 1)
                 {
-                    addr1 = ClsProgram.gFmlManager.TerminalConfig.FindTerminal(config.OID).Modbus.Address;
+                    unitId = ClsProgram.gFmlManager.TerminalConfig.FindTerminal(config.OID).Modbus.Address;
                 }
-                flag = modbusCom.RegisterRead(addr1, unit_no, length, ref errcode, ref response);
+                flag = modbusCom.RegisterRead(unitId, address, length, ref errcode, ref response);
                 this.Invoke(new Action(() =>
                 {
                     if (!string.IsNullOrWhiteSpace(errcode))

@@ -485,8 +485,7 @@ namespace SoltaRio.UI
             ClsModelInfo mi = ClsProgram.gModelMgr.FindModel(exUnit.Model);
             // A unit's whole register block is its circuit count multiplied by the per-circuit
             // stride. For example, 3 circuits with OffsetValue 20 take up 60 registers.
-            int offset = mi.CircuitCount * mi.CircuitInfo.OffsetValue;
-            return offset;
+            return mi.CircuitCount * mi.CircuitInfo.OffsetValue;
         }
 
         private int calcOffset(ClsUnitData exUnit, int selectedIndex)
@@ -500,8 +499,7 @@ namespace SoltaRio.UI
             else
             {
                 ClsModelInfo mi = ClsProgram.gModelMgr.FindModel(exUnit.Model);
-                int offset = selectedIndex * mi.CircuitInfo.OffsetValue;
-                return offset;
+                return selectedIndex * mi.CircuitInfo.OffsetValue;
             }
         }
 

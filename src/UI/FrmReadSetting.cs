@@ -210,13 +210,13 @@ namespace SoltaRio.UI
         /// <summary>
         /// Emu4Kエミュレーションのフォルダにコピーする
         /// </summary>       
-        private void DownloadTempCopy(string FolderName)
+        private void DownloadTempCopy(string fileName)
         {
 
             // The same name is used in the temp directory and in the selected family directory,
             // and an existing target file is overwritten.
-            string TargetPath = System.IO.Path.Combine(ClsProgram.gFmlManager.SelectedFamilyDirPath, FolderName);
-            System.IO.File.Copy(System.IO.Path.Combine(System.IO.Path.GetTempPath(), FolderName), TargetPath, true);
+            string TargetPath = System.IO.Path.Combine(ClsProgram.gFmlManager.SelectedFamilyDirPath, fileName);
+            System.IO.File.Copy(System.IO.Path.Combine(System.IO.Path.GetTempPath(), fileName), TargetPath, true);
 
 
         }
@@ -224,14 +224,14 @@ namespace SoltaRio.UI
         /// <summary>
         /// 一時フォルダに書き込む
         /// </summary>       
-        private void DownloadTemp(string tempFolderName, byte[] byteData)
+        private void DownloadTemp(string tempFileName, byte[] byteData)
         {
             string tempPath = System.IO.Path.GetTempPath();
             using (MemoryStream ms = new MemoryStream(byteData))
             {
                 // FileMode.Create replaces any older temp file of the same name, so stale data
                 // from an earlier read is not kept.
-                FileStream fileStream = new FileStream(System.IO.Path.Combine(tempPath, tempFolderName), FileMode.Create);
+                FileStream fileStream = new FileStream(System.IO.Path.Combine(tempPath, tempFileName), FileMode.Create);
                 // Write the memory stream into the created file
                 ms.WriteTo(fileStream);
 
@@ -243,24 +243,24 @@ namespace SoltaRio.UI
         /// <summary>
         /// ファイルを読み込む
         /// </summary>       
-        private void ReadeDownloadTemp(FileTypeEnum mode, string tempFolderName)
+        private void ReadeDownloadTemp(FileTypeEnum mode, string tempFileName)
         {
             // TempFolderPath
-            string FolderPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), tempFolderName);
+            string filePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), tempFileName);
            
             // Any mode other than these three reads nothing.
             if (mode == FileTypeEnum.Terminal)
             {                
                 // 設定データ
-                settingData.ReadTerminalConfig(FolderPath);
+                settingData.ReadTerminalConfig(filePath);
             }
             else if (mode == FileTypeEnum.Network)
             {
-                settingData.ReadNetworkConfig(FolderPath);
+                settingData.ReadNetworkConfig(filePath);
             }
             else if (mode == FileTypeEnum.Control)
             {               
-                settingData.ReadContactOutputConfig(FolderPath);
+                settingData.ReadContactOutputConfig(filePath);
             }
         }
         /// <summary>

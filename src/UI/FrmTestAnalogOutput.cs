@@ -117,19 +117,19 @@ namespace SoltaRio.UI
 
 		private bool CheckPassWord()
 		{
-			bool errFlag;
-			errFlag = true;
+			bool isValid;
+			isValid = true;
 
 			if (string.IsNullOrEmpty(txtPassword.Text))
 			{
-				errFlag = false;
+				isValid = false;
 				ClsAppMessage.ShowWarning(SoltaRio.Resource.Application.ID023201);
 
 				txtPassword.Focus();
-				return errFlag;
+				return isValid;
 			}
 
-			return errFlag;
+			return isValid;
 		}
 
 		/// <summary>
@@ -183,8 +183,8 @@ namespace SoltaRio.UI
 			string strPassword;
 			strPassword = txtPassword.Text;
 
-			int existence;
-			existence = -1;
+			int previousMode;
+			previousMode = -1;
 
 			//ポート設定
 
@@ -224,7 +224,7 @@ namespace SoltaRio.UI
 				try
 				{
 					// On false nothing is written, and both connections are closed.
-					ret = switchMode.SwitchMode(strPassword, true, ref existence, proc);
+					ret = switchMode.SwitchMode(strPassword, true, ref previousMode, proc);
 					if (ret == false)
 					{
 						housecom.CloseConnection();

@@ -20,7 +20,7 @@ namespace SoltaRio.UI
 		/// </summary>
 		private static string C_CONTACT_1 = "ON";
 		private static string C_CONTACT_0 = "OFF";
-		private static int C_MODELCODE = 523;
+		private static int C_CONTACTOUTPUT = 523;
 		/// <summary>
 		/// Each output point has its own ON/OFF pair, and dataSet writes exactly one of these as a
 		/// single register value.
@@ -113,19 +113,19 @@ namespace SoltaRio.UI
 
 		private bool CheckPassWord()
 		{
-			bool errFlag;
-			errFlag = true;
+			bool isValid;
+			isValid = true;
 
 			if (string.IsNullOrEmpty(txtPassword.Text))
 			{
-				errFlag = false;
+				isValid = false;
 				ClsAppMessage.ShowWarning(SoltaRio.Resource.Application.ID023101);
 
 				txtPassword.Focus();
-				return errFlag;
+				return isValid;
 			}
 
-			return errFlag;
+			return isValid;
 		}
 
 		/// <summary>
@@ -140,8 +140,8 @@ namespace SoltaRio.UI
 			string strPassword;
 			strPassword = txtPassword.Text;
 
-			int existence;
-			existence = -1;
+			int previousMode;
+			previousMode = -1;
 
 			//ポート設定
 
@@ -181,7 +181,7 @@ namespace SoltaRio.UI
 				try
 				{
 					// On false nothing is written, and both connections are closed.
-					ret = switchMode.SwitchMode(strPassword, true, ref existence, proc);
+					ret = switchMode.SwitchMode(strPassword, true, ref previousMode, proc);
 					if (ret == false)
 					{
 						housecom.CloseConnection();
@@ -192,11 +192,11 @@ namespace SoltaRio.UI
 					}
 
 					int unitNo;
-					int devtype;
-					int head;
+					int registerAddress;
+					int registerCount;
 					string ecode;
 					ecode = "";
-					byte numOfPoss;
+					byte byteCount;
 					byte[] tmpData = null;
 					int[] tmpWriteData = null;
 
@@ -210,9 +210,9 @@ namespace SoltaRio.UI
 					{
 						unitNo = ClsProgram.gFmlManager.TerminalConfig.FindTerminal(terminalOID).Modbus.Address;
 					}
-					devtype = C_MODELCODE;
-					head = 1;
-					numOfPoss = 2;
+					registerAddress = C_CONTACTOUTPUT;
+					registerCount = 1;
+					byteCount = 2;
 
 					int shiftData;
 					shiftData = 0;
@@ -222,7 +222,7 @@ namespace SoltaRio.UI
 					// One value is written as Int16. Every constant, up to 1028, fits.
 					tmpWriteData = new int[] { shiftData };
 
-					modbuscom.RegisterWrite(unitNo, devtype, head, numOfPoss, tmpWriteData, typeof(Int16), ref ecode, ref tmpData);
+					modbuscom.RegisterWrite(unitNo, registerAddress, registerCount, byteCount, tmpWriteData, typeof(Int16), ref ecode, ref tmpData);
 
 
 					// Device errors come back as a non-empty ecode rather than an exception.

@@ -286,17 +286,17 @@ namespace SoltaRio.UI
         {
             bool result = false;
 
-            string fmlCode = string.Empty;
+            string errorCode = string.Empty;
             byte[] responseQuery = null;
 
             try
             {
                 // gateway's Network Settings, standard network setting to verify
-                result = houseCom.ReadNetWorkInfo( password, ref fmlCode, ref responseQuery);
+                result = houseCom.ReadNetWorkInfo( password, ref errorCode, ref responseQuery);
 
-                if (!string.IsNullOrEmpty(fmlCode))
+                if (!string.IsNullOrEmpty(errorCode))
                 {
-                    ClsHouseCom.GetErrorMessage(fmlCode, processDialog, true);
+                    ClsHouseCom.GetErrorMessage(errorCode, processDialog, true);
                     return false;
                 }
             }
@@ -315,7 +315,7 @@ namespace SoltaRio.UI
 
             //Base unit type(1byte)
             byteSize = 1;
-            // responseQuery is used only after fmlCode came back empty; the value of result is not
+            // responseQuery is used only after errorCode came back empty; the value of result is not
             // checked before this index.
             var unitType = (ClsConfigData.E_BASE_UNIT_TYPE)responseQuery[indexValues];
             indexValues += byteSize;
@@ -500,15 +500,15 @@ namespace SoltaRio.UI
         {
             bool result = false;
 
-            string messageCD = string.Empty;
+            string errorCode = string.Empty;
             byte[] responseData = null;
             model = string.Empty;
 
             // Get device's model code (Modbus)
-            result = modbusCom.RegisterRead(unitId, addr, regCnt, ref messageCD, ref responseData);
+            result = modbusCom.RegisterRead(unitId, addr, regCnt, ref errorCode, ref responseData);
             // Any message code counts as a disconnected unit. The caller then stores null for that
             // unit.
-            if (!String.IsNullOrEmpty(messageCD))
+            if (!String.IsNullOrEmpty(errorCode))
             {
                 //Disconnected
                 return false;

@@ -59,7 +59,7 @@ namespace SoltaRio.UI
         private const int COL_Item_READ_VALUE = 2;
 
         /// <summary>親機ノードの位置</summary>
-        private const int TERMINAL_KIND = 0;
+        private const int PARENT_NODE_INDEX = 0;
         #endregion
 
         #region イベント
@@ -157,7 +157,7 @@ namespace SoltaRio.UI
         private IPAddress ChkIPAddress(string IPText)
         {
             IPAddress parseIPAddress = null;
-            int stringOctetVal = 0;
+            int octetValue = 0;
             // IPアドレスのチェック
             parseIPAddress = ClsNetUtil.ToIPAddress(IPText);
             if (parseIPAddress == null)
@@ -166,8 +166,8 @@ namespace SoltaRio.UI
             }
 
             // 先頭IPアドレス空間のチェック:第1オクテット
-            stringOctetVal = ClsNetUtil.GetIPAddressOctetString(parseIPAddress, C_OCTX1);
-            switch (stringOctetVal)
+            octetValue = ClsNetUtil.GetIPAddressOctetString(parseIPAddress, C_OCTX1);
+            switch (octetValue)
             {
                 case CLS_ADDR_ZERO_NW:    // 0.0.0.0/8 アドレスは「このネットワーク」であり、その他の値は「特定のホスト」
                     // falls through
@@ -175,7 +175,7 @@ namespace SoltaRio.UI
                     return null;
                 default:
                     // マルチキャストチェック
-                    if (CLS_ADDR_MULTICAST_PFX <= stringOctetVal && stringOctetVal <= CLS_ADDR_OVERLIMIT_PFX)
+                    if (CLS_ADDR_MULTICAST_PFX <= octetValue && octetValue <= CLS_ADDR_OVERLIMIT_PFX)
                     {
                         return null;
                     }
@@ -183,10 +183,10 @@ namespace SoltaRio.UI
             }
 
             // 最終オクテット
-            stringOctetVal = ClsNetUtil.GetIPAddressOctetString(parseIPAddress, C_OCTX4);
+            octetValue = ClsNetUtil.GetIPAddressOctetString(parseIPAddress, C_OCTX4);
 
             // ブロードキャストチェック
-            if (stringOctetVal == CLS_ADDR_BROADCAST_PFX)
+            if (octetValue == CLS_ADDR_BROADCAST_PFX)
             {
                 return null;
             }
@@ -226,13 +226,13 @@ namespace SoltaRio.UI
         private void clearReadNetwork()
         {
             // Column 2 is COL_Item_READ_VALUE; item names and write values are kept.
-            this.grdItem.Rows[0].Cells[2].Value = string.Empty;
-            this.grdItem.Rows[1].Cells[2].Value = string.Empty;
-            this.grdItem.Rows[2].Cells[2].Value = string.Empty;
-            this.grdItem.Rows[3].Cells[2].Value = string.Empty;
-            this.grdItem.Rows[4].Cells[2].Value = string.Empty;
-            this.grdItem.Rows[5].Cells[2].Value = string.Empty;
-            this.grdItem.Rows[6].Cells[2].Value = string.Empty;
+            this.grdItem.Rows[0].Cells[COL_Item_READ_VALUE].Value = string.Empty;
+            this.grdItem.Rows[1].Cells[COL_Item_READ_VALUE].Value = string.Empty;
+            this.grdItem.Rows[2].Cells[COL_Item_READ_VALUE].Value = string.Empty;
+            this.grdItem.Rows[3].Cells[COL_Item_READ_VALUE].Value = string.Empty;
+            this.grdItem.Rows[4].Cells[COL_Item_READ_VALUE].Value = string.Empty;
+            this.grdItem.Rows[5].Cells[COL_Item_READ_VALUE].Value = string.Empty;
+            this.grdItem.Rows[6].Cells[COL_Item_READ_VALUE].Value = string.Empty;
         }
 
 
@@ -556,9 +556,9 @@ namespace SoltaRio.UI
             bool succeed = false;
 
             // 設定モードへの切り替え
-            int switchError = -1;
+            int previousMode = -1;
             ClsSwitchMode switchMode = new ClsSwitchMode(this, houseCom);
-            if (!switchMode.SwitchMode(password, false, ref switchError, processDialog))
+            if (!switchMode.SwitchMode(password, false, ref previousMode, processDialog))
             {
                 return false;
             }
@@ -582,7 +582,7 @@ namespace SoltaRio.UI
                 string defaultGateway = ClsNetUtil.transDefaultGateway(mSelectConfig.Ethernet.DefaultGateway);
                 // Each value is narrowed to one byte, and in the default unchecked context only
                 // the low 8 bits remain, so 300 would be sent as 44.
-                byte modbusID = (byte)(int)mSelectConfig.Modbus.Address;
+                byte modbusID = (byte)mSelectConfig.Modbus.Address;
                 byte modbusBaudrate = (byte)(int)mSelectConfig.Modbus.Baudrate;
                 byte modbusParity = (byte)(int)mSelectConfig.Modbus.Parity;
                 byte modbusStopbit = (byte)(int)mSelectConfig.Modbus.StopBit;
@@ -793,7 +793,7 @@ namespace SoltaRio.UI
             grdItem.Rows[CLS_GRD_ROW_ITEM_DEFAULTGATEWAY].Cells[COL_Item_READ_VALUE].Value = "";
 
             // 親機の場合
-            if (tvTerminal.Nodes[TERMINAL_KIND].IsSelected)
+            if (tvTerminal.Nodes[PARENT_NODE_INDEX].IsSelected)
             {
                 grdItem.Rows[CLS_GRD_ROW_ITEM_MODBUS_ADDRESS].Cells[COL_ITEM_NAME].Value = RR_D.ID011620;
                 grdItem.Rows[CLS_GRD_ROW_ITEM_MODBUS_BAUDRATE].Cells[COL_ITEM_NAME].Value = RR_D.ID011621;
@@ -808,7 +808,7 @@ namespace SoltaRio.UI
                 // a parent unit, "with child" when it has child nodes; any other node is a child
                 // unit. updateNetworkInfo checks the reply against this value, and
                 // writeNetworkComm sends it.
-                if (tvTerminal.Nodes[TERMINAL_KIND].Nodes.Count == 0)
+                if (tvTerminal.Nodes[PARENT_NODE_INDEX].Nodes.Count == 0)
                 {
                     mSelectConfig.BaseUnitType = ClsConfigData.E_BASE_UNIT_TYPE.Parent_unit;
                 }

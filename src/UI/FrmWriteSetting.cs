@@ -122,9 +122,9 @@ namespace SoltaRio.UI
         {
             string IPAddress = lblIPAddress.Text;
             string password = this.txtPassword.Text;
-            int mode = 0;
+            int previousMode = 0;
             // The control type is read from the configuration, not from the device.
-            ControlTypeEnum setMode = ClsProgram.gFmlManager.TerminalConfig.ContactOutputConfig.ControlType;
+            ControlTypeEnum controlType = ClsProgram.gFmlManager.TerminalConfig.ContactOutputConfig.ControlType;
             if (!this.CheckPassWord())
             {
                 return;
@@ -140,14 +140,14 @@ namespace SoltaRio.UI
                     //接続開始
                     clsHouseCom.EstablishConnection();
                     //モード切替処理
-                    if (!clsSwitchMode.SwitchMode(password, false, ref mode, dialog))
+                    if (!clsSwitchMode.SwitchMode(password, false, ref previousMode, dialog))
                     {
                         clsHouseCom.CloseConnection();
                         dialog.Close();
                         return;
                     }
                     //パラメータ書込処理
-                    if (!WriteSettingData(clsHouseCom, password, setMode, dialog))
+                    if (!WriteSettingData(clsHouseCom, password, controlType, dialog))
                     {
                         clsSwitchMode.ReleaseSettingMode(password, dialog);
                         clsHouseCom.CloseConnection();
@@ -175,7 +175,7 @@ namespace SoltaRio.UI
             // Run mode is restored only after a full success, once the dialog has been disposed.
             ClsAppMessage.Show(Resource.Application.ID021903);
             //モード切り戻し処理
-            clsSwitchMode.SwitchRunMode(password, mode);
+            clsSwitchMode.SwitchRunMode(password, previousMode);
         }
         //
         //メソッド
@@ -185,17 +185,17 @@ namespace SoltaRio.UI
         /// </summary>
         /// <param name="clsHouseCom">設定情報</param>
         /// <param name="password">パスワード</param>
-        /// <param name="mode">設定モード</param>
+        /// <param name="controlType">設定モード</param>
         /// <param name="dialog">ダイアログ</param>
         /// <returns>判定</returns>
-        private bool WriteSettingData(ClsHouseCom clsHouseCom, string password, ControlTypeEnum mode, ClsProcessDialog dialog)
+        private bool WriteSettingData(ClsHouseCom clsHouseCom, string password, ControlTypeEnum controlType, ClsProcessDialog dialog)
         {
             bool rtn = false;
             string errCode = "";
             try
             {
                 //制御種類切り替え
-                rtn = clsHouseCom.StartControleSetting((byte)mode, password, ref errCode);
+                rtn = clsHouseCom.StartControleSetting((byte)controlType, password, ref errCode);
                 // Device errors are signalled by a non-blank errCode with a true return value. A
                 // false return with no errCode goes on to the next step here rather than stopping.
                 if (rtn && !string.IsNullOrWhiteSpace(errCode))
@@ -205,7 +205,7 @@ namespace SoltaRio.UI
                 }
                 // An unlisted control type leaves rtn as returned by StartControleSetting, so the
                 // file upload and completion steps still run.
-                switch (mode)
+                switch (controlType)
                 {
                     //インターロック
                     case ControlTypeEnum.Interlock:
@@ -506,7 +506,7 @@ namespace SoltaRio.UI
                 }
                 else if (clsExpressionElementData1.ElementType == ClsExpressionElementData.E_ELEMENT_TYPE.Measure)
                 {
-                    item = getMode(clsExpressionElementData1.MeasureElement, ref configData);
+                    item = getMeasureItem(clsExpressionElementData1.MeasureElement, ref configData);
                     conditionData.ElementList[index].ConditionData1.Data[0] = (byte)configData.ID;
                     conditionData.ElementList[index].ConditionData1.Data[1] = (byte)item.RegisterLength;
                     int offset = calcOffset(clsExpressionElementData1.MeasureElement);
@@ -534,7 +534,7 @@ namespace SoltaRio.UI
             }
             else if (clsExpressionElementData2.ElementType == ClsExpressionElementData.E_ELEMENT_TYPE.Measure)
             {
-                item = getMode(clsExpressionElementData2.MeasureElement, ref configData);
+                item = getMeasureItem(clsExpressionElementData2.MeasureElement, ref configData);
                 conditionData.ElementList[index].ConditionData2.Data[0] = (byte)configData.ID;
                 conditionData.ElementList[index].ConditionData2.Data[1] = (byte)item.RegisterLength;
                 int offset = calcOffset(clsExpressionElementData2.MeasureElement);
@@ -700,8 +700,8 @@ namespace SoltaRio.UI
                 anaLogData.TerminateID = (byte)configData1.ID;
                 anaLogData.OutputType = (byte)clsAnalogOutputData.OutputRange;
                 anaLogData.CompareControlMeasuredValueType = (byte)clsAnalogOutputData.MeasureType;
-                //モード
-                item = getMode(clsAnalogOutputData.MeasureElement, ref configData);
+                //計測項目
+                item = getMeasureItem(clsAnalogOutputData.MeasureElement, ref configData);
                 anaLogData.ControlMeasuredValue[0] = (byte)configData.ID;
                 anaLogData.ControlMeasuredValue[1] = (byte)item.RegisterLength;
                 int offset = calcOffset(clsAnalogOutputData.MeasureElement);
@@ -821,12 +821,12 @@ namespace SoltaRio.UI
             return true;
         }
         /// <summary>
-        /// モードを取得します。
+        /// 計測項目を取得します。
         /// </summary>
         /// <param name="measureElementData">計測要素データ</param>
         /// <param name="termData">端子情報</param>
-        /// <returns>モードデータ</returns>
-        private ClsMeasureItem getMode(ClsMeasureElementData measureElementData,ref ClsConfigData termData)
+        /// <returns>計測項目</returns>
+        private ClsMeasureItem getMeasureItem(ClsMeasureElementData measureElementData,ref ClsConfigData termData)
         {
             UnitIdxEnum unitIdx;
             int itemID = 0;
@@ -849,16 +849,16 @@ namespace SoltaRio.UI
             ClsWriteCompressorSettingData writeCompressorSettingData = new ClsWriteCompressorSettingData();
             //端子情報
             ClsConfigData configData = null;
-            ClsMeasureItem computerItem = null;
+            ClsMeasureItem pressureItem = null;
             ClsUtil.IntToByteArray(clsCompData.StartupDelayTime, writeCompressorSettingData.StartDaleyTime, 0, ClsHouseCom.Endian.Little);
             ClsUtil.IntToByteArray(clsCompData.AdjustOperatingTime, writeCompressorSettingData.AdjustmentOperationTime, 0, ClsHouseCom.Endian.Little);
             ClsMeasureElementData measureElementData = clsCompData.PressMeasureElentItem.MeasureElement;
-            //モード
-            computerItem = getMode(measureElementData,ref configData);
+            //計測項目
+            pressureItem = getMeasureItem(measureElementData,ref configData);
             writeCompressorSettingData.MeasurementElements[0] = (byte)configData.ID;
-            writeCompressorSettingData.MeasurementElements[1] = (byte)computerItem.RegisterLength;
+            writeCompressorSettingData.MeasurementElements[1] = (byte)pressureItem.RegisterLength;
             int offset = calcOffset(measureElementData);
-            ClsUtil.IntToByteArray(C_STARTADDR + offset + computerItem.RegisterAddress, writeCompressorSettingData.MeasurementElements, 2, ClsHouseCom.Endian.Little);
+            ClsUtil.IntToByteArray(C_STARTADDR + offset + pressureItem.RegisterAddress, writeCompressorSettingData.MeasurementElements, 2, ClsHouseCom.Endian.Little);
             writeCompressorSettingData.Reserve = C_RESERVE;
             ClsUtil.FloatToByteArray(clsCompData.PressUpperLimit1, writeCompressorSettingData.PressureUpperLimit, ClsHouseCom.Endian.Big);
             ClsUtil.FloatToByteArray(clsCompData.PressUpperLimit2, writeCompressorSettingData.PressureUppermostLimit, ClsHouseCom.Endian.Big);
@@ -932,8 +932,8 @@ namespace SoltaRio.UI
         {
             //コンプレッサー書込情報
             ClsWriteCompressorCalendarData writeCompressorCalendarData = new ClsWriteCompressorCalendarData();
-            string working = "";
-            DateTime work;
+            string dayKey = "";
+            DateTime day;
             Dictionary<string, int> dicDate = new Dictionary<string, int>();
             // Japanese and Simplified Chinese use y/M/d, and every other language uses M/d/yyyy.
             // The exception-day keys and the per-day lookup must use the same format or no day
@@ -970,14 +970,14 @@ namespace SoltaRio.UI
             // The array length sets how many days are covered.
             for (int i = 0; i < writeCompressorCalendarData.PatternOfDays.Length; i++)
             {
-                work = startDate.AddDays(i);
-                working = work.ToString(DateFormart);                
-                switch (work.DayOfWeek)
+                day = startDate.AddDays(i);
+                dayKey = day.ToString(DateFormart);                
+                switch (day.DayOfWeek)
                 {
                     case DayOfWeek.Sunday:
-                        if (dicDate.ContainsKey(working))
+                        if (dicDate.ContainsKey(dayKey))
                         {
-                            writeCompressorCalendarData.PatternOfDays[i] = (byte)dicDate[working];
+                            writeCompressorCalendarData.PatternOfDays[i] = (byte)dicDate[dayKey];
                         }
                         else
                         {
@@ -985,9 +985,9 @@ namespace SoltaRio.UI
                         }
                         break;
                     case DayOfWeek.Monday:
-                        if (dicDate.ContainsKey(working))
+                        if (dicDate.ContainsKey(dayKey))
                         {
-                            writeCompressorCalendarData.PatternOfDays[i] = (byte)dicDate[working];
+                            writeCompressorCalendarData.PatternOfDays[i] = (byte)dicDate[dayKey];
                         }
                         else
                         {
@@ -995,9 +995,9 @@ namespace SoltaRio.UI
                         }
                         break;
                     case DayOfWeek.Tuesday:
-                        if (dicDate.ContainsKey(working))
+                        if (dicDate.ContainsKey(dayKey))
                         {
-                            writeCompressorCalendarData.PatternOfDays[i] = (byte)dicDate[working];
+                            writeCompressorCalendarData.PatternOfDays[i] = (byte)dicDate[dayKey];
                         }
                         else
                         {
@@ -1005,9 +1005,9 @@ namespace SoltaRio.UI
                         }
                         break;
                     case DayOfWeek.Wednesday:
-                        if (dicDate.ContainsKey(working))
+                        if (dicDate.ContainsKey(dayKey))
                         {
-                            writeCompressorCalendarData.PatternOfDays[i] = (byte)dicDate[working];
+                            writeCompressorCalendarData.PatternOfDays[i] = (byte)dicDate[dayKey];
                         }
                         else
                         {
@@ -1015,9 +1015,9 @@ namespace SoltaRio.UI
                         }
                         break;
                     case DayOfWeek.Thursday:
-                        if (dicDate.ContainsKey(working))
+                        if (dicDate.ContainsKey(dayKey))
                         {
-                            writeCompressorCalendarData.PatternOfDays[i] = (byte)dicDate[working];
+                            writeCompressorCalendarData.PatternOfDays[i] = (byte)dicDate[dayKey];
                         }
                         else
                         {
@@ -1025,9 +1025,9 @@ namespace SoltaRio.UI
                         }
                         break;
                     case DayOfWeek.Friday:
-                        if (dicDate.ContainsKey(working))
+                        if (dicDate.ContainsKey(dayKey))
                         {
-                            writeCompressorCalendarData.PatternOfDays[i] = (byte)dicDate[working];
+                            writeCompressorCalendarData.PatternOfDays[i] = (byte)dicDate[dayKey];
                         }
                         else
                         {
@@ -1035,9 +1035,9 @@ namespace SoltaRio.UI
                         }
                         break;
                     case DayOfWeek.Saturday:
-                        if (dicDate.ContainsKey(working))
+                        if (dicDate.ContainsKey(dayKey))
                         {
-                            writeCompressorCalendarData.PatternOfDays[i] = (byte)dicDate[working];
+                            writeCompressorCalendarData.PatternOfDays[i] = (byte)dicDate[dayKey];
                         }
                         else
                         {
@@ -1249,8 +1249,8 @@ namespace SoltaRio.UI
         {
 
             ClsWriteScheduleCalendarData writeCalendarData = new ClsWriteScheduleCalendarData();
-            string working = "";
-            DateTime work;
+            string dayKey = "";
+            DateTime day;
             Dictionary<string, int> dicDate = new Dictionary<string, int>();
             if (ClsConfig.Language.Equals(C_LANGUAGE_JA) || ClsConfig.Language.Equals(C_LANGUAGE_ZH_HANS))
             {
@@ -1276,14 +1276,14 @@ namespace SoltaRio.UI
             writeCalendarData.StartDay = (byte)startDate.Day;
             for (int i = 0; i < writeCalendarData.PatternOfDays.Length; i++)
             {
-                work = startDate.AddDays(i);
-                working = work.ToString(DateFormart);
-                switch (work.DayOfWeek)
+                day = startDate.AddDays(i);
+                dayKey = day.ToString(DateFormart);
+                switch (day.DayOfWeek)
                 {
                     case DayOfWeek.Sunday:
-                        if (dicDate.ContainsKey(working))
+                        if (dicDate.ContainsKey(dayKey))
                         {
-                            writeCalendarData.PatternOfDays[i] = (byte)dicDate[working];
+                            writeCalendarData.PatternOfDays[i] = (byte)dicDate[dayKey];
                         }
                         else
                         {
@@ -1291,9 +1291,9 @@ namespace SoltaRio.UI
                         }
                         break;
                     case DayOfWeek.Monday:
-                        if (dicDate.ContainsKey(working))
+                        if (dicDate.ContainsKey(dayKey))
                         {
-                            writeCalendarData.PatternOfDays[i] = (byte)dicDate[working];
+                            writeCalendarData.PatternOfDays[i] = (byte)dicDate[dayKey];
                         }
                         else
                         {
@@ -1301,9 +1301,9 @@ namespace SoltaRio.UI
                         }
                         break;
                     case DayOfWeek.Tuesday:
-                        if (dicDate.ContainsKey(working))
+                        if (dicDate.ContainsKey(dayKey))
                         {
-                            writeCalendarData.PatternOfDays[i] = (byte)dicDate[working];
+                            writeCalendarData.PatternOfDays[i] = (byte)dicDate[dayKey];
                         }
                         else
                         {
@@ -1311,9 +1311,9 @@ namespace SoltaRio.UI
                         }
                         break;
                     case DayOfWeek.Wednesday:
-                        if (dicDate.ContainsKey(working))
+                        if (dicDate.ContainsKey(dayKey))
                         {
-                            writeCalendarData.PatternOfDays[i] = (byte)dicDate[working];
+                            writeCalendarData.PatternOfDays[i] = (byte)dicDate[dayKey];
                         }
                         else
                         {
@@ -1321,9 +1321,9 @@ namespace SoltaRio.UI
                         }
                         break;
                     case DayOfWeek.Thursday:
-                        if (dicDate.ContainsKey(working))
+                        if (dicDate.ContainsKey(dayKey))
                         {
-                            writeCalendarData.PatternOfDays[i] = (byte)dicDate[working];
+                            writeCalendarData.PatternOfDays[i] = (byte)dicDate[dayKey];
                         }
                         else
                         {
@@ -1331,9 +1331,9 @@ namespace SoltaRio.UI
                         }
                         break;
                     case DayOfWeek.Friday:
-                        if (dicDate.ContainsKey(working))
+                        if (dicDate.ContainsKey(dayKey))
                         {
-                            writeCalendarData.PatternOfDays[i] = (byte)dicDate[working];
+                            writeCalendarData.PatternOfDays[i] = (byte)dicDate[dayKey];
                         }
                         else
                         {
@@ -1341,9 +1341,9 @@ namespace SoltaRio.UI
                         }
                         break;
                     case DayOfWeek.Saturday:
-                        if (dicDate.ContainsKey(working))
+                        if (dicDate.ContainsKey(dayKey))
                         {
-                            writeCalendarData.PatternOfDays[i] = (byte)dicDate[working];
+                            writeCalendarData.PatternOfDays[i] = (byte)dicDate[dayKey];
                         }
                         else
                         {
