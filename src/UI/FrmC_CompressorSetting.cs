@@ -396,13 +396,13 @@ namespace SoltaRio.UI
         private void btnApply_Click(object sender, EventArgs e)
         {
             // 圧縮機名のテキストボックスのトリムを行う
-            string mCompressorName = ClsProgram.gFmlManager.TrimedText(this.txtCompressorName.Text);
+            string compressorName = ClsProgram.gFmlManager.TrimedText(this.txtCompressorName.Text);
             // The trimmed name is written back, so the box shows exactly what gets stored in the
             // grid.
-            this.txtCompressorName.Text = mCompressorName;
+            this.txtCompressorName.Text = compressorName;
 
             // 圧縮機名のテキストボックスのテキストの存在を判定する
-            if (string.IsNullOrEmpty(mCompressorName))
+            if (string.IsNullOrEmpty(compressorName))
             {
                 // 圧力名を入力してから、このボタンを押してください
                 ClsAppMessage.ShowWarning(Application.ID021401);
@@ -477,8 +477,8 @@ namespace SoltaRio.UI
                 return;
             }
 
-            List<ClsCompNumberData> mCompNumberDataList = new List<ClsCompNumberData>();
-            int mCompressorCnt = 0;
+            List<ClsCompNumberData> compNumberDataList = new List<ClsCompNumberData>();
+            int compressorCnt = 0;
 
             // 圧縮器一覧テーブルのレコード数までループする
             for (int i = 0; i < this.dgvCompressor.RowCount; i++)
@@ -489,12 +489,12 @@ namespace SoltaRio.UI
                 {
                     // Numbers are reassigned consecutively from 1 in grid order, not taken from
                     // column 0.
-                    mCompressorCnt++;
+                    compressorCnt++;
                     // 圧縮機番号データのインスタンスを生成する
                     mCompNumberData = new ClsCompNumberData();
 
                     // 圧縮機番号データ.番号に、圧縮機の連番を設定する
-                    mCompNumberData.No = mCompressorCnt;
+                    mCompNumberData.No = compressorCnt;
 
                     // 圧縮機番号データ.圧縮機名に、圧縮器一覧テーブルの対象行の「圧縮機名」列の値を設定する
                     mCompNumberData.Name = this.dgvCompressor.Rows[i].Cells[1].Value.ToString();
@@ -521,13 +521,13 @@ namespace SoltaRio.UI
                     mCompNumberData.ContactAllocation.Priority = int.Parse(this.dgvCompressor.Rows[i].Cells[2].Value.ToString());
 
                     // 変数.圧縮機番号データリストに、圧縮機番号データを加える
-                    mCompNumberDataList.Add(mCompNumberData);
+                    compNumberDataList.Add(mCompNumberData);
                 }
             }
 
             // Both in-memory updates run before the file is written. A write failure therefore
             // leaves the new values in memory but not on disk.
-            ClsProgram.gFmlManager.TerminalConfig.ContactOutputConfig.UpdateCompNumberData(mCompNumberDataList);
+            ClsProgram.gFmlManager.TerminalConfig.ContactOutputConfig.UpdateCompNumberData(compNumberDataList);
 
 
             // ファイル種別が圧縮機設定の出力ファイルデータのインスタンスを生成する
@@ -546,7 +546,7 @@ namespace SoltaRio.UI
             mCompData.PressMeasureElentItem = mPressMeasureElentItem;
 
             // 変数.圧縮機データ.圧力単位に、圧力単位の選択されたコンボボックスの現在の選択項目を設定する
-            mCompData.PressUnit = int.Parse(this.cmbUnit.SelectedIndex.ToString());
+            mCompData.PressUnit = this.cmbUnit.SelectedIndex;
 
             // 変数.圧縮機データ.圧力上限値2に、圧力上限値1のテキストボックスの入力を設定する
             mCompData.PressUpperLimit2 = int.Parse(this.txtUpperLimit1.Text);

@@ -148,14 +148,14 @@ namespace SoltaRio.UI
                 if (i == 1 || !((DateTimePicker)cbo24_DY.Controls["dtpTime" + String.Format("{0:D2}", i)]).Text.Equals("0:00"))
                 {
                     setData = new ClsControlTimeData();
-                    setData.Time = ((DateTimePicker)cbo24_DY.Controls["dtpTime" + String.Format("{0:D2}", i)]).Text.ToString();
-                    state = Int32.Parse(((ComboBox)cbo24_DY.Controls["cboState" + String.Format("{0:D2}", i)]).SelectedIndex.ToString());
+                    setData.Time = ((DateTimePicker)cbo24_DY.Controls["dtpTime" + String.Format("{0:D2}", i)]).Text;
+                    state = ((ComboBox)cbo24_DY.Controls["cboState" + String.Format("{0:D2}", i)]).SelectedIndex;
                     // Index 1 is stored as State 1 and index 2 as State 0 (2 - 2).
                     if (state == 1)
                     {
                         setData.State = state;
                     }
-                    else if (Int32.Parse(((ComboBox)cbo24_DY.Controls["cboState" + String.Format("{0:D2}", i)]).SelectedIndex.ToString()) == 2)
+                    else if (((ComboBox)cbo24_DY.Controls["cboState" + String.Format("{0:D2}", i)]).SelectedIndex == 2)
                     {
                         setData.State = state - 2;
                     }
@@ -219,8 +219,7 @@ namespace SoltaRio.UI
             var checkText = string.Empty;
 
             #region 日別パターン名称のチェック
-            var tbxText = txtDailyPatternName.Text;
-            var checkTbxText = ClsProgram.gFmlManager.TrimedText(tbxText);
+            var checkTbxText = ClsProgram.gFmlManager.TrimedText(txtDailyPatternName.Text);
             // The trimmed name is written back to the box, so registration saves the trimmed text.
             txtDailyPatternName.Text = checkTbxText;
             if (string.IsNullOrEmpty(checkTbxText))

@@ -245,9 +245,9 @@ namespace SoltaRio.UI
                     case ClsExpressionElementData.E_ELEMENT_TYPE.Float:
 
                         decimal fixedValue = 0;
-                        var iStrValue = txtFixedValue.Text.Trim();
+                        var fixedValueText = txtFixedValue.Text.Trim();
 
-                        if (string.IsNullOrEmpty(iStrValue))
+                        if (string.IsNullOrEmpty(fixedValueText))
                         {
                             ClsAppMessage.ShowWarning(Application.ID021002);
                             txtFixedValue.Focus();
@@ -257,7 +257,7 @@ namespace SoltaRio.UI
 
                         // TryParse uses the current culture, as do the format and Parse calls
                         // below, so the three calls agree on the decimal separator.
-                        if (!decimal.TryParse(iStrValue, out fixedValue))
+                        if (!decimal.TryParse(fixedValueText, out fixedValue))
                         {
                             ClsAppMessage.ShowWarning(Application.ID021003);
                             txtFixedValue.Focus();
@@ -268,8 +268,8 @@ namespace SoltaRio.UI
                         // This rounds to at most five decimal places and drops trailing zeros. For
                         // example, 1.234567 becomes "1.23457" and 2.50 becomes "2.5". The rounded
                         // text is then parsed back into fixedValue.
-                        iStrValue = string.Format("{0:0.#####}", fixedValue);
-                        fixedValue = decimal.Parse(iStrValue);
+                        fixedValueText = string.Format("{0:0.#####}", fixedValue);
+                        fixedValue = decimal.Parse(fixedValueText);
 
                         Expression.Element1 = editElement1;
                         Expression.Operator = (ClsExpressionData.E_EXPRESSION_OPERATOR)cmbOperator.SelectedValue;

@@ -209,7 +209,7 @@ namespace SoltaRio.UI
 			// OR is the default, and it is replaced only if the list holds an AND operator entry.
 			rdoLogical_Or.Checked = true;
 
-			int AnalogExpressionNo = 0;
+			int conditionRowIdx = 0;
 			if (targetOutput.ExpressionList.Count > 0)
 			{
 				foreach (ClsExpressionData ExpressionData in targetOutput.ExpressionList)
@@ -217,8 +217,8 @@ namespace SoltaRio.UI
 					switch (ExpressionData.ExpressionType)
 					{
 						case ClsExpressionData.E_EXPRESSION_TYPE.Condition:
-							setExpression(AnalogExpressionNo, ExpressionData);
-							AnalogExpressionNo++;
+							setExpression(conditionRowIdx, ExpressionData);
+							conditionRowIdx++;
 							break;
 						case ClsExpressionData.E_EXPRESSION_TYPE.LogicalOperator:
 							if (ExpressionData.LogicalOperator == ClsExpressionData.E_LOGICAL_OPERATOR.And)
@@ -310,11 +310,11 @@ namespace SoltaRio.UI
 		private void readAnalogUnitList()
 		{
 			ClsAnalogUnitListFile unitListFile = new ClsAnalogUnitListFile();
-			List<string> uniyList = unitListFile.Read(ClsConfig.ClsAnalogUnitListFile.FilePath);
+			List<string> unitList = unitListFile.Read(ClsConfig.ClsAnalogUnitListFile.FilePath);
 			cmbScaleUnit.Items.Clear();
 			// The empty first entry lets an output have no scale unit.
 			cmbScaleUnit.Items.Add(string.Empty);
-			cmbScaleUnit.Items.AddRange(uniyList.ToArray());
+			cmbScaleUnit.Items.AddRange(unitList.ToArray());
 
 			// Index 0 selects the empty unit until an output's own unit is loaded.
 			cmbScaleUnit.SelectedIndex = 0;
@@ -541,7 +541,7 @@ namespace SoltaRio.UI
 		/// <returns>チェック結果</returns>
 		private bool checkInputData()
 		{
-			bool hasError = false;
+			bool isValid = false;
 
 			// The name is trimmed only for this check, so a name made of spaces counts as empty.
 			string txt = txtOutputName.Text.Trim();
@@ -555,11 +555,11 @@ namespace SoltaRio.UI
 
 			if(mContactOutput != null)
 			{
-				hasError = checkContactOutputData();
+				isValid = checkContactOutputData();
 			}
 			else if(mAnalogOutput != null)
 			{
-				hasError = checkAnalogOutputData();
+				isValid = checkAnalogOutputData();
 			}
 			else
 			{
@@ -569,7 +569,7 @@ namespace SoltaRio.UI
 
 			// True means all checks passed; each check method returns false after showing its own
 			// warning and moving the focus.
-			return hasError;
+			return isValid;
 		}
 
 		/// <summary>

@@ -120,7 +120,7 @@ namespace SoltaRio.UI
         
             // This runs after the label is set, so the date list covers the loaded period and not
             // the current month.
-            this.initToukuDate();
+            this.initExceptionDateCombo();
 
             // 登録済み登録抑止日付情報 グリッドクリア
             this.grdExceptionDateList.Rows.Clear();
@@ -174,7 +174,7 @@ namespace SoltaRio.UI
         /// <summary>
         /// 登録抑止日付コンボ初期化処理
         /// </summary>
-        private void initToukuDate()
+        private void initExceptionDateCombo()
         {
             cmbDate.Items.Clear();
             DateTime start;
@@ -236,10 +236,10 @@ namespace SoltaRio.UI
             // 画面項目 初期化
             this.lblStartYM_EndYM.Text = String.Empty;
             this.initWeeklyPattern();
-            // initToukuDate clears the list itself; it is called again here after the label has
+            // initExceptionDateCombo clears the list itself; it is called again here after the label has
             // been emptied, so the list starts from the current month.
             this.cmbDate.Items.Clear();
-            initToukuDate();
+            initExceptionDateCombo();
           }
 
 
@@ -252,19 +252,19 @@ namespace SoltaRio.UI
             ClsDailyPatternData dailySettingData = null;
             List<DailyPattern> listPattern = new List<DailyPattern>();
             WeeklyPattern weeklypattern = new WeeklyPattern();
-            var tmpCOC = ClsProgram.gFmlManager.TerminalConfig.ContactOutputConfig;
-            if (tmpCOC.ControlData != null && tmpCOC.SearchCalendarData() != null
-                && tmpCOC.SearchCalendarData().WeeklyPattern != null)
+            var contactOutputConfig = ClsProgram.gFmlManager.TerminalConfig.ContactOutputConfig;
+            if (contactOutputConfig.ControlData != null && contactOutputConfig.SearchCalendarData() != null
+                && contactOutputConfig.SearchCalendarData().WeeklyPattern != null)
             {
                 // The order Sun to Sat must match the grid columns 0 to 6 that btnRegister_Click
                 // reads back.
-                weeklypattern.DailyPatternIDList.Add(tmpCOC.SearchCalendarData().WeeklyPattern.Sun);
-                weeklypattern.DailyPatternIDList.Add(tmpCOC.SearchCalendarData().WeeklyPattern.Mon);
-                weeklypattern.DailyPatternIDList.Add(tmpCOC.SearchCalendarData().WeeklyPattern.Tue);
-                weeklypattern.DailyPatternIDList.Add(tmpCOC.SearchCalendarData().WeeklyPattern.Wed);
-                weeklypattern.DailyPatternIDList.Add(tmpCOC.SearchCalendarData().WeeklyPattern.Thu);
-                weeklypattern.DailyPatternIDList.Add(tmpCOC.SearchCalendarData().WeeklyPattern.Fri);
-                weeklypattern.DailyPatternIDList.Add(tmpCOC.SearchCalendarData().WeeklyPattern.Sat);
+                weeklypattern.DailyPatternIDList.Add(contactOutputConfig.SearchCalendarData().WeeklyPattern.Sun);
+                weeklypattern.DailyPatternIDList.Add(contactOutputConfig.SearchCalendarData().WeeklyPattern.Mon);
+                weeklypattern.DailyPatternIDList.Add(contactOutputConfig.SearchCalendarData().WeeklyPattern.Tue);
+                weeklypattern.DailyPatternIDList.Add(contactOutputConfig.SearchCalendarData().WeeklyPattern.Wed);
+                weeklypattern.DailyPatternIDList.Add(contactOutputConfig.SearchCalendarData().WeeklyPattern.Thu);
+                weeklypattern.DailyPatternIDList.Add(contactOutputConfig.SearchCalendarData().WeeklyPattern.Fri);
+                weeklypattern.DailyPatternIDList.Add(contactOutputConfig.SearchCalendarData().WeeklyPattern.Sat);
             }
             else
             {
@@ -335,10 +335,10 @@ namespace SoltaRio.UI
 
                 // 開始年月の表示
                 this.lblStartYM_EndYM.Text = frmSelectStartDate.StartDate.ToString(mDateFormatPeriod) + " - " + frmSelectStartDate.StartDate.AddMonths(23).ToString(mDateFormatPeriod);
-                this.initToukuDate();
+                this.initExceptionDateCombo();
                 //登録抑止日指定にある開始年月日・終了年月日の範囲外の情報は削除する
                 DateTime start = Convert.ToDateTime(Regex.Split(this.lblStartYM_EndYM.Text, " - ")[0]);
-                // The end date is found the same way as in initToukuDate, so the check below uses
+                // The end date is found the same way as in initExceptionDateCombo, so the check below uses
                 // the same range that the date list offers.
                 DateTime end = Convert.ToDateTime(Regex.Split(this.lblStartYM_EndYM.Text, " - ")[1]).AddMonths(1).AddDays(-1); 
                 // 登録済み登録抑止日付情報の存在チェック
@@ -407,7 +407,7 @@ namespace SoltaRio.UI
             {
                 // Duplicates are found by comparing display text. This only works while every row
                 // was written with the same mDateFormat and culture as cmbDate.
-                if (this.grdExceptionDateList.Rows[i].Cells[0].Value.ToString().Equals(this.cmbDate.Text.ToString()))
+                if (this.grdExceptionDateList.Rows[i].Cells[0].Value.ToString().Equals(this.cmbDate.Text))
                 {
                     ClsAppMessage.ShowWarning(Resource.Application.ID021418);
                     this.cmbDate.Focus();

@@ -96,13 +96,13 @@ namespace SoltaRio.UI
             });
 
             grpCopyInit();
-            dateListInit();
+            initTerminalTree();
             this.outputChangeFlg = false;
             this.cboTimeChangeFlg = false;
             this.cboStateChangeFlg = false;
         }
 
-        private void dateListInit()
+        private void initTerminalTree()
         {
             try
             {
@@ -202,7 +202,7 @@ namespace SoltaRio.UI
                                             SearchDailyPatternData(Int32.Parse(this.cboDayPattern.Text));
             if (this.mDailyPatternData != null)
             {
-                TextBox[] dateText = { txtOutputName1, txtOutputName2, txtOutputName3 };
+                TextBox[] outputNameBoxes = { txtOutputName1, txtOutputName2, txtOutputName3 };
 
                 // A pattern may exist without an entry for the selected terminal. In that case the
                 // names and defaults are shown, and only btnDelete is disabled.
@@ -213,7 +213,7 @@ namespace SoltaRio.UI
                     // OutputID is used as a 1-based index into the three name boxes and Combo24
                     // rows, so it must be between 1 and 3.
                     ct.ContactOutputList.ForEach(x => {
-                                dateText[x.OutputID - 1].Text = x.Name;
+                                outputNameBoxes[x.OutputID - 1].Text = x.Name;
                                 this.timeSet(x.ControlTimeList, x.OutputID);
                                 i++;
                             });
@@ -311,10 +311,10 @@ namespace SoltaRio.UI
                     if (j == 1)
                     {
                         ctd = new ClsControlTimeData();
-                        ctd.Time = ((DateTimePicker)dateCboArray[i].Controls["dtpTime" + string.Format("{0:D2}", j)]).Text.ToString();
+                        ctd.Time = ((DateTimePicker)dateCboArray[i].Controls["dtpTime" + string.Format("{0:D2}", j)]).Text;
                         // This reverses the mapping in timeSet: a combo index of 0, 1 or 2 is
                         // stored as State -1, 0 or 1.
-                        ctd.State = Int32.Parse(((ComboBox)dateCboArray[i].Controls["cboState" + string.Format("{0:D2}", j)]).SelectedIndex.ToString()) - 1;
+                        ctd.State = ((ComboBox)dateCboArray[i].Controls["cboState" + string.Format("{0:D2}", j)]).SelectedIndex - 1;
                         con.ControlTimeList.Add(ctd);
                     }
                     else
@@ -324,8 +324,8 @@ namespace SoltaRio.UI
                         if (((DateTimePicker)dateCboArray[i].Controls["dtpTime" + string.Format("{0:D2}", j)]).Text.Equals("0:00") == false)
                         {
                             ctd = new ClsControlTimeData();
-                            ctd.Time = ((DateTimePicker)dateCboArray[i].Controls["dtpTime" + string.Format("{0:D2}", j)]).Text.ToString();
-                            ctd.State = Int32.Parse(((ComboBox)dateCboArray[i].Controls["cboState" + string.Format("{0:D2}", j)]).SelectedIndex.ToString()) - 1;
+                            ctd.Time = ((DateTimePicker)dateCboArray[i].Controls["dtpTime" + string.Format("{0:D2}", j)]).Text;
+                            ctd.State = ((ComboBox)dateCboArray[i].Controls["cboState" + string.Format("{0:D2}", j)]).SelectedIndex - 1;
                             con.ControlTimeList.Add(ctd);
                         }
                     }

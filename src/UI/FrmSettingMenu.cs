@@ -192,8 +192,7 @@ namespace SoltaRio.UI
             // Modelファイルのﾊﾟｽ取得。
             string filePath = ClsConfig.ClsModelCodeFile.FilePath;
             ClsModelCodeFile file = new ClsModelCodeFile();
-            Dictionary<int, string> ModelCode = file.Read(filePath);
-            return ModelCode;
+            return file.Read(filePath);
         }
         /// <summary>
         /// 設定書き込みボタンのクリック時のイベント

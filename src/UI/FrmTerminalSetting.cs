@@ -226,12 +226,12 @@ namespace SoltaRio.UI
         private void cmbExUnit_SelectedIndexChanged(
             object sender, EventArgs e)
         {
-            ClsFramedComboBox cmb20ExUnit =
+            ClsFramedComboBox cmbExUnit =
                 (ClsFramedComboBox)sender;
 
             // Assigning PrevSelectedIndex back below re-raises this event; the equality test stops
             // that second run from repeating the check.
-            if (cmb20ExUnit.SelectedIndex == cmb20ExUnit.PrevSelectedIndex)
+            if (cmbExUnit.SelectedIndex == cmbExUnit.PrevSelectedIndex)
             {
                 return;
             }
@@ -239,15 +239,15 @@ namespace SoltaRio.UI
             int terminalOid = this.tvTerminal.SelectedTerminalOID;
             // A module slot that already has measurement elements registered cannot be changed, so
             // the old choice is restored.
-            if (!ClsProgram.gFmlManager.TerminalConfig.IsRegisteredMeasureElement(terminalOid, cmb20ExUnit.ExUnitNo))
+            if (!ClsProgram.gFmlManager.TerminalConfig.IsRegisteredMeasureElement(terminalOid, cmbExUnit.ExUnitNo))
             {
-                this.cmbExUnit_SelectedIndexChangedProc(cmb20ExUnit);
+                this.cmbExUnit_SelectedIndexChangedProc(cmbExUnit);
             }
             else
             {
                 ClsAppMessage.ShowWarning(Resource.Application.ID020711);
-                cmb20ExUnit.SelectedIndex = cmb20ExUnit.PrevSelectedIndex;
-                cmb20ExUnit.Focus();
+                cmbExUnit.SelectedIndex = cmbExUnit.PrevSelectedIndex;
+                cmbExUnit.Focus();
             }
         }
 
@@ -328,12 +328,12 @@ namespace SoltaRio.UI
         /// <summary>
         /// 表示ユニット名テキストボックスのEnabledを設定する
         /// </summary>
-        /// <param name="cmb20">拡張ユニットドロップダウンリスト</param>
+        /// <param name="cmbExUnit">拡張ユニットドロップダウンリスト</param>
         /// <param name="txtbox">ユニット名テキストボックス</param>
-        private void enabledExUnitName(ClsFramedComboBox cmb20, TextBox txtbox)
+        private void enabledExUnitName(ClsFramedComboBox cmbExUnit, TextBox txtbox)
         {
             //ユニット名テキストボックス
-            if (cmb20.SelectedIndex < 1)
+            if (cmbExUnit.SelectedIndex < 1)
             {
                 txtbox.Text = string.Empty;
                 txtbox.Enabled = false;
@@ -831,8 +831,7 @@ namespace SoltaRio.UI
                 // finally.
                 try
                 {
-                    String sCmbFilePath = ClsProgram.gFmlManager.TerminalConfigPath;
-                    ClsProgram.gFmlManager.TerminalConfig.WriteTerminalConfig(sCmbFilePath);
+                    ClsProgram.gFmlManager.TerminalConfig.WriteTerminalConfig(ClsProgram.gFmlManager.TerminalConfigPath);
                 }
                 catch (ClsTerminalException ex)
                 {
@@ -1064,9 +1063,9 @@ namespace SoltaRio.UI
             String exUnit3Name = ClsProgram.gFmlManager.TrimedText(this.txtExUnit3Name.Text);
 
             // モデル名
-            String exUnitName1 = this.cmbExUnit1.SelectedItem.ToString();
-            String exUnitName2 = this.cmbExUnit2.SelectedItem.ToString();
-            String exUnitName3 = this.cmbExUnit3.SelectedItem.ToString();
+            String exUnitModel1 = this.cmbExUnit1.SelectedItem.ToString();
+            String exUnitModel2 = this.cmbExUnit2.SelectedItem.ToString();
+            String exUnitModel3 = this.cmbExUnit3.SelectedItem.ToString();
 
             // No main unit model selected: the save stops with no message.
             if (this.cmbMainUnit.SelectedIndex < 0)
@@ -1106,7 +1105,7 @@ namespace SoltaRio.UI
                 }
 
                 // 拡張ユニット構成チェック
-                if (!this.ChkExUnit(exUnitName1, exUnitName2, exUnitName3))
+                if (!this.ChkExUnit(exUnitModel1, exUnitModel2, exUnitModel3))
                 {
                     return false;
                 }
@@ -1175,7 +1174,7 @@ namespace SoltaRio.UI
             System.Net.IPAddress ipaddr = null;
 
             //1バイト目
-            int octetString = 0;
+            int octetValue = 0;
 
             //文字列をIPAddress型へ変換
             ipaddr = ClsNetUtil.ToIPAddress(IPText);
@@ -1187,11 +1186,11 @@ namespace SoltaRio.UI
             }
 
             //1バイト目を取得
-            octetString = ClsNetUtil.GetIPAddressOctetString(ipaddr, 1);
+            octetValue = ClsNetUtil.GetIPAddressOctetString(ipaddr, 1);
 
             // First octet 0, 127 or 224 to 255 is refused, so loopback, multicast and the reserved
             // range cannot be assigned.
-            switch (octetString)
+            switch (octetValue)
             {
                 //0のとき、エラー
                 case 0:
@@ -1202,8 +1201,8 @@ namespace SoltaRio.UI
 
                 //224～255のとき、エラー
                 default:
-                    if (octetString >= 224 &&
-                        octetString <= 255)
+                    if (octetValue >= 224 &&
+                        octetValue <= 255)
                     {
                         return false;
                     }
@@ -1211,21 +1210,21 @@ namespace SoltaRio.UI
             }
 
             //4バイト目を取得
-            octetString = ClsNetUtil.GetIPAddressOctetString(ipaddr, 4);
+            octetValue = ClsNetUtil.GetIPAddressOctetString(ipaddr, 4);
 
             // A fourth octet of 255 is refused for the device address.
-            if (octetString == 255)
+            if (octetValue == 255)
             {
                 return false;
             }
 
             //ローカルIPアドレスに含まれるかチェック
-            System.Net.IPAddress[] localAbdr
+            System.Net.IPAddress[] localAddresses
                 = ClsNetUtil.GetLocalIPAddress();
 
             // An address equal to one of this PC's own addresses is refused so the unit cannot
             // clash with the host.
-            foreach (System.Net.IPAddress ip in localAbdr)
+            foreach (System.Net.IPAddress ip in localAddresses)
             {
                 if (ipaddr.Equals(ip))
                 {
@@ -1377,14 +1376,14 @@ namespace SoltaRio.UI
         /// <summary>
         /// 拡張ユニット入力チェック
         /// </summary>
-        /// <param name="exUnitName1">拡張ユニット1モデル名</param>
-        /// <param name="exUnitName2">拡張ユニット2モデル名</param>
-        /// <param name="exUnitName3">拡張ユニット3モデル名</param>
+        /// <param name="exUnitModel1">拡張ユニット1モデル名</param>
+        /// <param name="exUnitModel2">拡張ユニット2モデル名</param>
+        /// <param name="exUnitModel3">拡張ユニット3モデル名</param>
         /// <returns>チェック結果</returns>
-        private Boolean ChkExUnit(String exUnitName1, String exUnitName2, String exUnitName3)
+        private Boolean ChkExUnit(String exUnitModel1, String exUnitModel2, String exUnitModel3)
         {
             // 入力値チェックエラー　WN020713
-            if (exUnitName1 == C_UNIT_A2)
+            if (exUnitModel1 == C_UNIT_A2)
             {
                 ClsAppMessage.ShowWarning(Application.ID020713);
                 this.cmbExUnit1.Focus();
@@ -1392,9 +1391,9 @@ namespace SoltaRio.UI
                 return false;
             }
 
-            if (exUnitName2 == C_UNIT_A2)
+            if (exUnitModel2 == C_UNIT_A2)
             {
-                if (exUnitName1 != C_UNIT_VA2)
+                if (exUnitModel1 != C_UNIT_VA2)
                 {
                     ClsAppMessage.ShowWarning(Application.ID020713);
                     this.cmbExUnit2.Focus();
@@ -1403,9 +1402,9 @@ namespace SoltaRio.UI
                 }
             }
 
-            if (exUnitName3 == C_UNIT_A2)
+            if (exUnitModel3 == C_UNIT_A2)
             {
-                if ((exUnitName1 != C_UNIT_VA2) && (exUnitName2 != C_UNIT_VA2))
+                if ((exUnitModel1 != C_UNIT_VA2) && (exUnitModel2 != C_UNIT_VA2))
                 {
                     ClsAppMessage.ShowWarning(Application.ID020713);
                     this.cmbExUnit3.Focus();
