@@ -1,5 +1,5 @@
 using System;
-
+using System.Globalization;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 using System.Linq;
@@ -425,6 +425,15 @@ namespace SoltaRio.Data
 			set;
 		}
 		#endregion
+
+		/// <summary>
+		/// Day as a date. The calendar stores it as yyyy/M/d (Japanese, Chinese) or M/d/yyyy (other
+		/// languages), with the current culture's date separator.
+		/// </summary>
+		public DateTime ToDate()
+		{
+			return DateTime.ParseExact(Day, new[] { "yyyy/M/d", "M/d/yyyy" }, CultureInfo.CurrentCulture, DateTimeStyles.None);
+		}
 	}
 
 	/// <summary>

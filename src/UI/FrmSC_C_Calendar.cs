@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Globalization;
 using System.Windows.Forms;
 using SoltaRio.Controls;
 using SoltaRio.Data;
@@ -127,7 +126,7 @@ namespace SoltaRio.UI
             int cnt = 0;
             setCalendarData.ExDayPatternList.ForEach(x =>
             {
-                DateTime exDay = DateTime.ParseExact(x.Day, new[] { "yyyy/M/d", "M/d/yyyy" }, CultureInfo.CurrentCulture, DateTimeStyles.None);
+                DateTime exDay = x.ToDate();
                 this.grdExceptionDateList.Rows.Add();
                 this.grdExceptionDateList.Rows[cnt].Cells[0].Value = exDay.ToString(mDateFormat, ClsCultureUtil.GetUICulture());
                 // This assumes that every stored pattern number can still be found in the

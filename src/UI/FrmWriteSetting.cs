@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Windows.Forms;
 using SoltaRio.Util;
 using System.Collections.Generic;
@@ -955,7 +954,7 @@ namespace SoltaRio.UI
                 // Add throw ArgumentException.
                 if (!dicDate.ContainsKey(clsExDayPatternData.Day))
                 {
-                    dicDate.Add(DateTime.ParseExact(clsExDayPatternData.Day, new[] { "yyyy/M/d", "M/d/yyyy" }, CultureInfo.CurrentCulture, DateTimeStyles.None).ToString(DateFormart), clsExDayPatternData.DailyPatternNo); 
+                    dicDate.Add(clsExDayPatternData.ToDate().ToString(DateFormart), clsExDayPatternData.DailyPatternNo); 
                 }
             }
             // StartDate holds only year and month. Appending "/1" makes the calendar start on day
@@ -1266,7 +1265,7 @@ namespace SoltaRio.UI
             {
                 if (!dicDate.ContainsKey(clsExDayPatternData.Day))
                 {
-                    dicDate.Add(DateTime.ParseExact(clsExDayPatternData.Day, new[] { "yyyy/M/d", "M/d/yyyy" }, CultureInfo.CurrentCulture, DateTimeStyles.None).ToString(DateFormart), clsExDayPatternData.DailyPatternNo);
+                    dicDate.Add(clsExDayPatternData.ToDate().ToString(DateFormart), clsExDayPatternData.DailyPatternNo);
                 }
             }
             DateTime startDate = Convert.ToDateTime(clsCalendarData.StartDate + "/1");
