@@ -132,6 +132,7 @@ namespace SoltaRio.UI
             DateTime now = DateTime.Now;
 
             ClsHouseCom houseCom = new ClsHouseCom(ipAddress);
+            bool ret;
 
             using (ClsProcessDialog pd = new ClsProcessDialog())
             {
@@ -152,7 +153,6 @@ namespace SoltaRio.UI
                 }
 
                 //イベントログ読み込み
-                bool ret;
                 if (eventPos == ClsHouseCom.E_EVENTLOG.All)
                 {
                     ret = readEventComm(houseCom, pd, password, eventPos, out eventLogCount,out eventLogData, out modeBefore);
@@ -184,23 +184,15 @@ namespace SoltaRio.UI
                 }
 
                 pd.Close();
-                if (!ret)
+                if (ret)
                 {
-                    if (eventPos == ClsHouseCom.E_EVENTLOG.All)
-                    {
-                        //動作モード最終動作に復帰する。
-                        ClsSwitchMode restoreMode = new ClsSwitchMode(this,houseCom);
-                        restoreMode.SwitchRunMode(password,modeBefore);
-                    }
-                    return false;
+                    //ファイル出力が完了しました。
+                    ClsAppMessage.Show(Resource.Application.ID022205);
                 }
-
-                //ファイル出力が完了しました。
-                ClsAppMessage.Show(Resource.Application.ID022205);
             }
 
-            // This point is reached only when both reading and file output succeeded. The mode
-            // saved in modeBefore is restored after the progress dialog has been disposed.
+            // This point is reached once reading succeeded, whether or not the file output did. The
+            // mode saved in modeBefore is restored after the progress dialog has been disposed.
             if (eventPos == ClsHouseCom.E_EVENTLOG.All)
             {
                 //動作モード最終動作に復帰する。
@@ -208,7 +200,7 @@ namespace SoltaRio.UI
                 switchMode.SwitchRunMode(password,modeBefore);
             }
 
-            return true;
+            return ret;
         }
 
         private bool readEventComm( ClsHouseCom houseCom, 
